@@ -4,7 +4,6 @@ using System.Text;
 using System.Net.Mail;
 using System.Web;
 
-using UsFrame;
 using ValviTro;
 
 namespace EasyEmailClassLibrary

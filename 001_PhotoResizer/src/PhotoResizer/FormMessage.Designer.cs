@@ -329,6 +329,8 @@ namespace PhotoResizer
             this.c_AttachmentPanelButtons.Name = "c_AttachmentPanelButtons";
             this.c_AttachmentPanelButtons.Preview = true;
             this.c_AttachmentPanelButtons.ReadOnly = false;
+            this.c_AttachmentPanelButtons.checkBoxPreview.CheckedChanged += new System.EventHandler(this.checkBoxPreview_CheckedChanged);
+            this.c_AttachmentPanelButtons.checkBoxAll.CheckedChanged += new System.EventHandler(this.checkBoxAll_CheckedChanged);
             // 
             // $this
             // 

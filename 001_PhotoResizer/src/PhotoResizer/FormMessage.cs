@@ -8,6 +8,7 @@ using ValviTro;
 using System.IO;
 using System.Drawing.Imaging;
 using EasyEmailClassLibrary;
+using C_UsLibPublic;
 
 namespace PhotoResizer
 {
@@ -43,11 +44,11 @@ namespace PhotoResizer
             }
             // These loaded collections replace the field initializers and become the boxes' custom
             // sources, so later Add calls show up as suggestions.
-            _autoCompletteEmailFrom = C_Serialization.LoadAutoCompletteStringCollection(_processSettings.DataPath + "\\" + _emailFromFileName);
+            _autoCompletteEmailFrom = C_Serialization.LoadAutoCompletteStringCollection(System.IO.Path.Combine(_processSettings.DataPath, _emailFromFileName));
             textBoxFrom.AutoCompleteCustomSource = _autoCompletteEmailFrom;
-            _autoCompletteEmailTo = C_Serialization.LoadAutoCompletteStringCollection(_processSettings.DataPath + "\\" + _emailToFileName);
+            _autoCompletteEmailTo = C_Serialization.LoadAutoCompletteStringCollection(System.IO.Path.Combine(_processSettings.DataPath, _emailToFileName));
             textBoxTo.AutoCompleteCustomSource = _autoCompletteEmailTo;
-            _autoCompletteEmailSubject = C_Serialization.LoadAutoCompletteStringCollection(_processSettings.DataPath + "\\" + _emailSubjectFileName);
+            _autoCompletteEmailSubject = C_Serialization.LoadAutoCompletteStringCollection(System.IO.Path.Combine(_processSettings.DataPath, _emailSubjectFileName));
             textBoxSubject.AutoCompleteCustomSource = _autoCompletteEmailSubject;
         }
 
@@ -204,10 +205,13 @@ namespace PhotoResizer
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             catch (Exception ex)
             {
+                // The window stays open, so the address named in the error can be corrected.
+                this.DialogResult = DialogResult.None;
                 C_Exception.ShowException(ex, true);
             }
             this.Cursor = Cursors.Default;
@@ -234,7 +238,7 @@ namespace PhotoResizer
                 List<Attachment> messageAttachments = new List<Attachment>();
                 message = new MailMessage();
                 message.From = new MailAddress(
-                    emailMessageTemplate.EmailTo
+                    emailMessageTemplate.EmailFrom
                     );
                 SetMailAddresses(this.textBoxTo, message.To, encoding);
                 SetMailAddresses(this.textBoxCc, message.CC, encoding);
@@ -435,13 +439,13 @@ namespace PhotoResizer
         private void SaveAutoComplette()
         {
             _autoCompletteEmailFrom.Add(this.textBoxFrom.Text);
-            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailFrom, _processSettings.DataPath + "\\" + _emailFromFileName);
+            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailFrom, System.IO.Path.Combine(_processSettings.DataPath, _emailFromFileName));
             _autoCompletteEmailTo.Add(this.textBoxTo.Text);
             _autoCompletteEmailTo.Add(this.textBoxCc.Text);
             _autoCompletteEmailTo.Add(this.textBoxBcc.Text);
-            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailTo, _processSettings.DataPath + "\\" + _emailToFileName);
+            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailTo, System.IO.Path.Combine(_processSettings.DataPath, _emailToFileName));
             _autoCompletteEmailSubject.Add(this.textBoxSubject.Text);
-            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailSubject, _processSettings.DataPath + "\\" + _emailSubjectFileName);
+            C_Serialization.SaveAutoCompletteStringCollection(_autoCompletteEmailSubject, System.IO.Path.Combine(_processSettings.DataPath, _emailSubjectFileName));
         }
         #endregion SaveAutoComplette
         #region buttonSource_Click
