@@ -105,7 +105,7 @@ namespace ValviTro
 
             gr1.FillRectangle(border.Brush, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
 
-            Image imageOpacity = C_DrawControlSettings.SetImageOpacity(image, (float)border.Opacity * 0.01f / 2.55f);
+            Image imageOpacity = new PhotoResizer.C_ImageOpacity().SetImageOpacity(image, (float)border.Opacity * 0.01f / 2.55f);
             gr1.DrawImage(imageOpacity, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
 
 
