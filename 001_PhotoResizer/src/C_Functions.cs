@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 
-using C_Us;
+using C_UsLibPublic;
 using C_UsLib;
 using System.Web;
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using ValviTro;
+using C_UsLibPublic;
 
 namespace PhotoResizer
 {
@@ -168,7 +169,7 @@ namespace PhotoResizer
                                 string newName = filename + maxNumber.ToString() + ext;
 
 
-                                transformFileParameters.TargetUri = dir + "\\" + newName;
+                                transformFileParameters.TargetUri = Path.Combine(dir, newName);
                             }
 
                         }
@@ -241,7 +242,7 @@ namespace PhotoResizer
                                     {
                                         name = name.Replace(c, '_');
                                     }
-                                    savePath = dir + "\\" + name;
+                                    savePath = Path.Combine(dir, name);
                                     // The sanitised path is written back so callers see the name
                                     // actually used.
                                     transformFileParameters.TargetUri = savePath;
@@ -902,7 +903,7 @@ namespace PhotoResizer
                 // The folder of the source relative to the root. For example, root C:\Photos and
                 // file C:\Photos\Trips\a.jpg give "\Trips". If the root is longer than the folder,
                 // the result is null.
-                _subDir = Path.GetDirectoryName(dir.Substring(sourceRoot.Length)+"\\*.*");
+                _subDir = Path.GetDirectoryName(Path.Combine(dir.Substring(sourceRoot.Length), "*.*"));
             }
             catch { _subDir=null; }
            
@@ -1047,7 +1048,7 @@ namespace PhotoResizer
                
             }
            
-            result = dirPath + "\\" + _transformFileParameters.ImageRenameSettings.Prefix+fileName + _transformFileParameters.ImageRenameSettings.Postfix + ext;
+            result = Path.Combine(dirPath, _transformFileParameters.ImageRenameSettings.Prefix+fileName + _transformFileParameters.ImageRenameSettings.Postfix + ext);
   
             return result;
         }

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using ValviTro;
-using UsFrame;
 
 namespace PhotoResizer
 {

@@ -11,6 +11,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Threading;
 using PhotoResizer.Properties;
+using C_UsLibPublic;
 
 
 namespace PhotoResizer
@@ -281,7 +282,7 @@ namespace PhotoResizer
                         }
                         string fileName = Path.GetFileName(sourceFile);
                         string subDir = null;
-                        string targetFile = targetFolder + "\\" + fileName;
+                        string targetFile = Path.Combine(targetFolder, fileName);
                         if (_processSettings.SourceSettings.IncludeSubdirectories)
                         {
                             string sourceDir = _processSettings.SourceSettings.RootUri.ToLower();
@@ -299,7 +300,7 @@ namespace PhotoResizer
                                 }
                                 catch { }
                             }
-                            targetFile = targetFolder + subDir + "\\" + fileName;
+                            targetFile = Path.Combine(targetFolder + subDir, fileName);
                             switch (_processSettings.TargetSettings.TargetType)
                             {
                                 case C_TargetSettings.TargetTypeEnum.Folder:
@@ -336,12 +337,12 @@ namespace PhotoResizer
                                 // temp path in <company>\<product>\<target type>\Panel_<index>.
                                 // This keeps panels and target types from writing over each
                                 // other's files.
-                                targetFile = System.IO.Path.GetTempPath() + Application.CompanyName + @"\" + Application.ProductName + @"\" + _processSettings.TargetSettings.TargetType + @"\Panel_" + this.Index + @"\" + fileName;
+                                targetFile = Path.Combine(System.IO.Path.GetTempPath(), Application.CompanyName, Application.ProductName, _processSettings.TargetSettings.TargetType.ToString(), "Panel_" + this.Index, fileName);
                             }
                             else
                             {
-                                targetFile = System.IO.Path.GetTempPath() + Application.CompanyName + @"\" + Application.ProductName + @"\" +
-                                    _processSettings.TargetSettings.TargetType + @"\Panel_" + this.Index + subDir + @"\" + fileName;
+                                targetFile = Path.Combine(System.IO.Path.GetTempPath(), Application.CompanyName, Application.ProductName,
+                                    _processSettings.TargetSettings.TargetType.ToString(), "Panel_" + this.Index + subDir, fileName);
                             }
                             try
                             {
@@ -595,7 +596,7 @@ namespace PhotoResizer
 
                                 SmtpClient smtpClient = new SmtpClient(this._processSettings.TargetSettings.SmtpOptions.Host, this._processSettings.TargetSettings.SmtpOptions.Port);
                                 smtpClient.EnableSsl = this._processSettings.TargetSettings.SmtpOptions.EnableSsl;
-                                NetworkCredential credential = new System.Net.NetworkCredential(this._processSettings.TargetSettings.SmtpOptions.UserName, QuasaRoEmailEditor.C_AesEncryption.Decrypt(this._processSettings.TargetSettings.SmtpOptions.Password));
+                                NetworkCredential credential = new System.Net.NetworkCredential(this._processSettings.TargetSettings.SmtpOptions.UserName, UsLibEmailEditor.C_AesEncryption.Decrypt(this._processSettings.TargetSettings.SmtpOptions.Password));
                                 smtpClient.Credentials = credential;
                                 smtpClient.SendCompleted += new SendCompletedEventHandler(smtpClient_SendCompleted);
                                 // The form is passed as user state so smtpClient_SendCompleted can
@@ -841,7 +842,7 @@ namespace PhotoResizer
                 {
                     Directory.CreateDirectory(_processSettings.DataPath);
                 }
-                File.WriteAllText(_processSettings.DataPath + "\\" + this.FileNameSettings, settings);
+                File.WriteAllText(Path.Combine(_processSettings.DataPath, this.FileNameSettings), settings);
             }
             catch (Exception ex)
             {
@@ -854,7 +855,7 @@ namespace PhotoResizer
             {
                 // Uses the DataPath of the current settings, so settings must already exist, as
                 // the constructor ensures.
-                string settings = File.ReadAllText(_processSettings.DataPath + "\\" + this.FileNameSettings);
+                string settings = File.ReadAllText(Path.Combine(_processSettings.DataPath, this.FileNameSettings));
                 C_ProcessSettings processSettings = C_Serialization.Deserialize(settings, typeof(C_ProcessSettings)) as C_ProcessSettings;
                 this.ProcessSettings = processSettings;
             }
@@ -906,7 +907,7 @@ namespace PhotoResizer
                         // indexes 0 to Count-1, so the file at index Count is left over. With 3
                         // panels, removing one saves ResizeSettings_0 and _1 and deletes
                         // ResizeSettings_2.XML.
-                        File.Delete(this._processSettings.DataPath + "\\" + CreateFileNameSettings(parent.Controls.Count));
+                        File.Delete(Path.Combine(this._processSettings.DataPath, CreateFileNameSettings(parent.Controls.Count)));
                     }
                 }
             }
@@ -948,7 +949,7 @@ namespace PhotoResizer
                     // The name is unique to the second, so a second paste within the same second
                     // replaces the earlier file.
                     string uniqueName = DateTime.Now.ToString("yyMMdd_HHmmss");
-                    fileName = System.IO.Path.GetTempPath() + Application.CompanyName + @"\" + Application.ProductName + @"\Clipboard_" + uniqueName + ".BMP";
+                    fileName = Path.Combine(System.IO.Path.GetTempPath(), Application.CompanyName, Application.ProductName, "Clipboard_" + uniqueName + ".BMP");
                     try
                     {
                         if (System.IO.Directory.Exists(fileName))
@@ -994,7 +995,10 @@ namespace PhotoResizer
             FormSettings formSettings = new FormSettings(this);
 
             formSettings.c_TabControlSettings.SelectedTab = formSettings.tabPageTarget;
-            formSettings.ShowDialog();
+            if (formSettings.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                ProcessSettings = formSettings.ProcessSettings;
+            }
 
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using C_UsLibPublic;
 
 namespace PhotoResizer
 {
@@ -225,7 +226,7 @@ namespace PhotoResizer
 			if (first)
 			{
 				first = false;
-				FormAboutFire.ShowDialog(_statValue, true, 2000, GetStatValue().ApplicationName + " - " + _appMode.ToString());
+				FireClassLibrary.FormAboutFire.ShowDialog(_statValue, true, 2000, GetStatValue().ApplicationName + " - " + _appMode.ToString());
 			}
 		}
 
