@@ -570,9 +570,10 @@ namespace PhotoResizer
                        foreach (Image image in processData.ClipboradImages)
                         {
                             // Each SetImage replaces the clipboard contents, so after several
-                            // files only the last image stays on the clipboard.
+                            // files only the last image stays on the clipboard. The image is not
+                            // disposed: Mono's clipboard keeps the image itself, not a copy, and
+                            // reading a disposed one ends the program.
                             Clipboard.SetImage(image);
-                            image.Dispose();
                             if (processData.ProcessSettings.TargetSettings.ClipboardNotify)
                             {
                                 MessageBox.Show(Resources.ClipboardNotify);

@@ -1,0 +1,208 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using ValviTro;
+using Xunit;
+
+namespace PhotoResizer.Tests
+{
+    /// <summary>
+    /// Each image step's rule, through C_ImageProcessor as the panel calls it.
+    /// </summary>
+    [Collection("ui")]
+    public class ImageStepTests
+    {
+        private readonly string _folder = Ui.TempFolder();
+
+        public static string Photo(string path, int width, int height, ImageFormat format)
+        {
+            using (Bitmap bitmap = new Bitmap(width, height))
+            {
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(Color.FromArgb(40, 40, 40));
+                }
+                bitmap.Save(path, format);
+            }
+            return path;
+        }
+
+        private C_ProcessSettings Settings()
+        {
+            C_ProcessSettings settings = new C_ProcessSettings(null);
+            settings.AppMode = FormMain.AppModeEnum.Basic;
+            settings.TargetSettings.RootUri = Path.Combine(_folder, "out");
+            Directory.CreateDirectory(settings.TargetSettings.RootUri);
+            return settings;
+        }
+
+        /// <summary>
+        /// Processes one photo as the panel does and returns the path written.
+        /// </summary>
+        private string Transform(C_ProcessSettings settings, string source, int sequence = 1)
+        {
+            string target = Path.Combine(settings.TargetSettings.RootUri, Path.GetFileName(source));
+            if (settings.ImageSettings.ImageResizeSettings.TargetImageFormat != null)
+            {
+                target = Path.ChangeExtension(target, "." + settings.ImageSettings.ImageResizeSettings.TargetImageFormatName);
+            }
+            C_TransformFileParameters parameters = new C_TransformFileParameters(_folder, source, target, settings.ImageSettings.ImageResizeSettings.TargetImageFormat, sequence, settings.ImageSettings.ImageRenameSettings);
+            new C_ImageProcessor(settings).TransformFile(parameters);
+            return parameters.TargetUri;
+        }
+
+        private static Size SizeOf(string path)
+        {
+            using (Image image = Image.FromFile(path))
+            {
+                return image.Size;
+            }
+        }
+
+        private static int BrightPixels(string path, Rectangle area)
+        {
+            int count = 0;
+            using (Bitmap bitmap = new Bitmap(path))
+            {
+                for (int x = area.Left; x < area.Right; x++)
+                {
+                    for (int y = area.Top; y < area.Bottom; y++)
+                    {
+                        if (bitmap.GetPixel(x, y).GetBrightness() > 0.5f)
+                        {
+                            count++;
+                        }
+                    }
+                }
+            }
+            return count;
+        }
+
+        [Theory]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToWidth, 400, 999, 800, 600, 400, 300)]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToHeight, 999, 300, 800, 600, 400, 300)]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToInside, 400, 400, 800, 600, 400, 300)]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToExactSize, 400, 400, 800, 600, 400, 400)]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToInside, 400, 400, 200, 100, 200, 100)]
+        public void ResizeModesGiveTheSizesTheyCompute(C_ImageResizeSettings.ResizeModeEnum mode, int width, int height, int sourceWidth, int sourceHeight, int expectedWidth, int expectedHeight)
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ImageResizeSettings.ResizeMode = mode;
+            settings.ImageSettings.ImageResizeSettings.NewSize = new Size(width, height);
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.jpg"), sourceWidth, sourceHeight, ImageFormat.Jpeg));
+            Assert.Equal(new Size(expectedWidth, expectedHeight), SizeOf(result));
+        }
+
+        [Fact]
+        public void RotateTurnsTheImage()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ResizeEnabled = false;
+            settings.ImageSettings.RotateEnabled = true;
+            settings.ImageSettings.ImageResizeSettings.Rotate = C_ImageResizeSettings.RotateEnum.Rotate90;
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png));
+            Assert.Equal(new Size(60, 80), SizeOf(result));
+        }
+
+        [Fact]
+        public void WatermarkTextIsDrawnWithItsVariables()
+        {
+            Assert.Equal("007 a.jpg!", C_DrawControlSettings.InsertVariables("[#SequenceNumber:000] [#OriginalName]!", new Dictionary<string, object> { { "[#OriginalName", "a.jpg" }, { "[#SequenceNumber", 7 } }));
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ResizeEnabled = false;
+            settings.ImageSettings.WatermarkEnabled = true;
+            C_DrawControlSettings mark = new C_DrawControlSettings();
+            mark.Position = "TL";
+            mark.FontSizePercent = 20;
+            settings.ImageSettings.WaterMarkSettings.PrintingControls.Add(mark);
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 200, 100, ImageFormat.Png), 7);
+            Assert.True(BrightPixels(result, new Rectangle(0, 0, 100, 50)) > 20);
+            Assert.Equal(0, BrightPixels(result, new Rectangle(100, 50, 100, 50)));
+        }
+
+        [Fact]
+        public void TrialExpiredStampsTheCaptionBottomRight()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ResizeEnabled = false;
+            settings.ImageSettings.RenameEnabled = true;
+            string source = Photo(Path.Combine(_folder, "a.png"), 600, 400, ImageFormat.Png);
+            Assert.Equal(0, BrightPixels(Transform(settings, source), new Rectangle(300, 360, 300, 40)));
+            settings.AppMode = FormMain.AppModeEnum.TrialExpired;
+            settings.TargetSettings.Overwrite = true;
+            Assert.True(BrightPixels(Transform(settings, source), new Rectangle(300, 360, 300, 40)) > 10);
+        }
+
+        [Fact]
+        public void OuterBorderGrowsTheImage()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ResizeEnabled = false;
+            settings.ImageSettings.BorderEnabled = true;
+            C_Border border = new C_Border();
+            border.BorderType = C_Border.BorderTypeEnum.Outer;
+            border.Width = 10;
+            settings.ImageSettings.ImageBorderSettings.Borders.Add(border);
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png));
+            Assert.Equal(new Size(100, 80), SizeOf(result));
+        }
+
+        [Fact]
+        public void RenameTemplatePrefixPostfixAndNumberNameTheFile()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.RenameEnabled = true;
+            settings.ImageSettings.ImageRenameSettings.RenameTemplate = "img[#SequenceNumber:000]";
+            settings.ImageSettings.ImageRenameSettings.Prefix = "p_";
+            settings.ImageSettings.ImageRenameSettings.Postfix = "_s";
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.JPG"), 80, 60, ImageFormat.Jpeg), 7);
+            Assert.Equal("p_img007_s.jpg", Path.GetFileName(result));
+            Assert.True(File.Exists(result));
+        }
+
+        [Fact]
+        public void OutputFormatAndColourDepthChangeTypeAndPixelFormat()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ImageResizeSettings.TargetImageFormatName = "png";
+            settings.ImageSettings.ColorDepthEnabled = true;
+            settings.ImageSettings.TargetPixelFormat = PixelFormat.PAlpha;
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.jpg"), 80, 60, ImageFormat.Jpeg));
+            Assert.Equal(".png", Path.GetExtension(result).ToLower());
+            using (Image image = Image.FromFile(result))
+            {
+                Assert.Equal(ImageFormat.Png.Guid, image.RawFormat.Guid);
+                Assert.Equal(PixelFormat.Format8bppIndexed, image.PixelFormat);
+            }
+        }
+
+        [Fact]
+        public void AnExistingFileIsNumberedOrOverwrittenAsSet()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.RenameEnabled = true;
+            string source = Photo(Path.Combine(_folder, "a.jpg"), 80, 60, ImageFormat.Jpeg);
+            Assert.Equal("a.jpg", Path.GetFileName(Transform(settings, source)));
+            Assert.Equal("a_1.jpg", Path.GetFileName(Transform(settings, source)));
+            Assert.Equal("a_2.jpg", Path.GetFileName(Transform(settings, source)));
+            settings.TargetSettings.Overwrite = true;
+            settings.TargetSettings.AskOverwrite = true;
+            List<string> asked = Ui.Answer(DialogResult.No, () => Transform(settings, source));
+            Assert.Single(asked);
+            Assert.Equal(3, Directory.GetFiles(settings.TargetSettings.RootUri).Length);
+        }
+
+        [Fact]
+        public void AMissingTargetFolderIsAskedFor()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.TargetSettings.RootUri = Path.Combine(_folder, "new");
+            string result = null;
+            List<string> asked = Ui.Answer(DialogResult.Yes, () => result = Transform(settings, Photo(Path.Combine(_folder, "a.jpg"), 80, 60, ImageFormat.Jpeg)));
+            Assert.Single(asked);
+            Assert.True(File.Exists(result));
+        }
+    }
+}
