@@ -13,13 +13,20 @@ namespace FireClassLibrary
             using (Form form = new Form())
             {
                 Label label = new Label();
+                Button button = new Button();
                 form.Text = title;
                 form.ClientSize = new Size(360, 120);
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.StartPosition = FormStartPosition.CenterScreen;
                 label.Dock = DockStyle.Fill;
                 label.Text = title + "\r\n\r\n" + (statValue == null ? "" : statValue.ApplicationName + "\r\n" + statValue.ApplicationDetails);
+                button.Text = "OK";
+                button.Dock = DockStyle.Bottom;
+                button.DialogResult = DialogResult.OK;
                 form.Controls.Add(label);
+                form.Controls.Add(button);
+                form.AcceptButton = button;
+                form.CancelButton = button;
                 if (closeAfterMs > 0)
                 {
                     Timer timer = new Timer();

@@ -26,7 +26,11 @@ namespace EasyEmailClassLibrary
         public bool Preview
         {
             get { return checkBoxPreview.Checked; }
-            set { checkBoxPreview.Checked = value; }
+            set
+            {
+                checkBoxPreview.Checked = value;
+                c_AttachmentsPanel.Preview = value;
+            }
         }
 
         /// <summary>
@@ -194,7 +198,11 @@ namespace EasyEmailClassLibrary
 
         public bool Preview
         {
-            set { pictureBoxPreview.Visible = value && pictureBoxPreview.Image != null; }
+            set
+            {
+                pictureBoxPreview.Visible = value && pictureBoxPreview.Image != null;
+                this.Height = checkBoxAttachment.Height + (pictureBoxPreview.Visible ? pictureBoxPreview.Height : 0);
+            }
         }
 
         #region Windows Form Designer generated code
@@ -221,11 +229,10 @@ namespace EasyEmailClassLibrary
             // 
             // C_Attachment
             // 
-            this.AutoSize = true;
             this.Controls.Add(this.pictureBoxPreview);
             this.Controls.Add(this.checkBoxAttachment);
             this.Name = "C_Attachment";
-            this.Size = new System.Drawing.Size(120, 20);
+            this.Size = new System.Drawing.Size(124, 20);
             this.ResumeLayout(false);
         }
         #endregion

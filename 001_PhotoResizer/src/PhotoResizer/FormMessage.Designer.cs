@@ -249,7 +249,6 @@ namespace PhotoResizer
             // buttonSend
             // 
             resources.ApplyResources(this.buttonSend, "buttonSend");
-            this.buttonSend.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonSend.Name = "buttonSend";
             this.buttonSend.UseVisualStyleBackColor = true;
             this.buttonSend.Click += new System.EventHandler(this.buttonSend_Click);

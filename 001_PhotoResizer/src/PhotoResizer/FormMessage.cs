@@ -177,11 +177,12 @@ namespace PhotoResizer
         #region buttonSend_Click
         private void buttonSend_Click(object sender, EventArgs e)
         {
-            // Edit mode builds no message. The button's DialogResult of OK closes the dialog in
-            // both modes, and the caller then reads EmailMessageTemplate.
+            // Edit mode builds no message. OK closes the dialog in Edit mode and, in Send mode, once
+            // the message is built; the caller then reads EmailMessageTemplate or MailMessage.
             switch (_messageMode)
             {
                 case MessageModeEnum.Edit:
+                    this.DialogResult = DialogResult.OK;
                     break;
                 default:
                     SendMessage();
@@ -202,6 +203,7 @@ namespace PhotoResizer
                     // A failure while building leaves MailMessage at its previous value, which is
                     // null on first use.
                     MailMessage = CreateMessage(EmailMessageTemplate);
+                    this.DialogResult = DialogResult.OK;
                 }
                 catch (Exception)
                 {
@@ -211,7 +213,6 @@ namespace PhotoResizer
             catch (Exception ex)
             {
                 // The window stays open, so the address named in the error can be corrected.
-                this.DialogResult = DialogResult.None;
                 C_Exception.ShowException(ex, true);
             }
             this.Cursor = Cursors.Default;

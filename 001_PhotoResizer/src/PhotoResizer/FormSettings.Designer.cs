@@ -28,6 +28,7 @@ namespace PhotoResizer
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormSettings));
             this.c_TabControlSettings = new EmaSender.C_NBTabControl(this.components);
             this.panelButtons = new System.Windows.Forms.Panel();
             this.buttonOk = new System.Windows.Forms.Button();
@@ -176,15 +177,16 @@ namespace PhotoResizer
             // 
             // tabPageSource
             // 
+            this.tabPageSource.AutoScroll = true;
             this.tabPageSource.Controls.Add(this.tableLayoutPanelSource);
             this.tabPageSource.Name = "tabPageSource";
             this.tabPageSource.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageSource.Text = "Source";
+            resources.ApplyResources(this.tabPageSource, "tabPageSource");
             this.tabPageSource.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelSource
             // 
-            this.tableLayoutPanelSource.AutoScroll = true;
+            this.tableLayoutPanelSource.AutoSize = true;
             this.tableLayoutPanelSource.ColumnCount = 3;
             this.tableLayoutPanelSource.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelSource.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -199,7 +201,7 @@ namespace PhotoResizer
             this.tableLayoutPanelSource.Controls.Add(this.checkBoxShowPreviewWindow, 1, 4);
             this.tableLayoutPanelSource.Controls.Add(this.checkBoxAskBeforeStart, 1, 5);
             this.tableLayoutPanelSource.Controls.Add(this.checkBoxEnableFileChecker, 1, 6);
-            this.tableLayoutPanelSource.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelSource.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelSource.Name = "tableLayoutPanelSource";
             this.tableLayoutPanelSource.RowCount = 7;
             // 
@@ -208,7 +210,7 @@ namespace PhotoResizer
             this.labelSourceRoot.AutoSize = true;
             this.labelSourceRoot.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelSourceRoot.Name = "labelSourceRoot";
-            this.labelSourceRoot.Text = "Folder:";
+            resources.ApplyResources(this.labelSourceRoot, "labelSourceRoot");
             // 
             // textBoxSourceRoot
             // 
@@ -220,7 +222,7 @@ namespace PhotoResizer
             this.buttonSourceBrowse.AutoSize = true;
             this.buttonSourceBrowse.UseVisualStyleBackColor = true;
             this.buttonSourceBrowse.Name = "buttonSourceBrowse";
-            this.buttonSourceBrowse.Text = "...";
+            resources.ApplyResources(this.buttonSourceBrowse, "buttonSourceBrowse");
             this.buttonSourceBrowse.Click += new System.EventHandler(this.buttonSourceBrowse_Click);
             // 
             // labelFileMask
@@ -228,7 +230,7 @@ namespace PhotoResizer
             this.labelFileMask.AutoSize = true;
             this.labelFileMask.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFileMask.Name = "labelFileMask";
-            this.labelFileMask.Text = "File mask:";
+            resources.ApplyResources(this.labelFileMask, "labelFileMask");
             // 
             // textBoxFileMask
             // 
@@ -240,47 +242,48 @@ namespace PhotoResizer
             this.checkBoxIncludeSubdirectories.AutoSize = true;
             this.checkBoxIncludeSubdirectories.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxIncludeSubdirectories.Name = "checkBoxIncludeSubdirectories";
-            this.checkBoxIncludeSubdirectories.Text = "Include subfolders";
+            resources.ApplyResources(this.checkBoxIncludeSubdirectories, "checkBoxIncludeSubdirectories");
             // 
             // checkBoxRememberLastFolder
             // 
             this.checkBoxRememberLastFolder.AutoSize = true;
             this.checkBoxRememberLastFolder.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxRememberLastFolder.Name = "checkBoxRememberLastFolder";
-            this.checkBoxRememberLastFolder.Text = "Remember last folder";
+            resources.ApplyResources(this.checkBoxRememberLastFolder, "checkBoxRememberLastFolder");
             // 
             // checkBoxShowPreviewWindow
             // 
             this.checkBoxShowPreviewWindow.AutoSize = true;
             this.checkBoxShowPreviewWindow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxShowPreviewWindow.Name = "checkBoxShowPreviewWindow";
-            this.checkBoxShowPreviewWindow.Text = "Show preview window";
+            resources.ApplyResources(this.checkBoxShowPreviewWindow, "checkBoxShowPreviewWindow");
             // 
             // checkBoxAskBeforeStart
             // 
             this.checkBoxAskBeforeStart.AutoSize = true;
             this.checkBoxAskBeforeStart.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxAskBeforeStart.Name = "checkBoxAskBeforeStart";
-            this.checkBoxAskBeforeStart.Text = "Ask before start";
+            resources.ApplyResources(this.checkBoxAskBeforeStart, "checkBoxAskBeforeStart");
             // 
             // checkBoxEnableFileChecker
             // 
             this.checkBoxEnableFileChecker.AutoSize = true;
             this.checkBoxEnableFileChecker.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxEnableFileChecker.Name = "checkBoxEnableFileChecker";
-            this.checkBoxEnableFileChecker.Text = "Watch the folder";
+            resources.ApplyResources(this.checkBoxEnableFileChecker, "checkBoxEnableFileChecker");
             // 
             // tabPageTarget
             // 
+            this.tabPageTarget.AutoScroll = true;
             this.tabPageTarget.Controls.Add(this.tableLayoutPanelTarget);
             this.tabPageTarget.Name = "tabPageTarget";
             this.tabPageTarget.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageTarget.Text = "Target";
+            resources.ApplyResources(this.tabPageTarget, "tabPageTarget");
             this.tabPageTarget.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelTarget
             // 
-            this.tableLayoutPanelTarget.AutoScroll = true;
+            this.tableLayoutPanelTarget.AutoSize = true;
             this.tableLayoutPanelTarget.ColumnCount = 3;
             this.tableLayoutPanelTarget.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelTarget.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -320,7 +323,7 @@ namespace PhotoResizer
             this.tableLayoutPanelTarget.Controls.Add(this.labelFacebookAlbumName, 0, 18);
             this.tableLayoutPanelTarget.Controls.Add(this.textBoxFacebookAlbumName, 1, 18);
             this.tableLayoutPanelTarget.Controls.Add(this.checkBoxFacebookAddComment, 1, 19);
-            this.tableLayoutPanelTarget.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelTarget.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelTarget.Name = "tableLayoutPanelTarget";
             this.tableLayoutPanelTarget.RowCount = 20;
             // 
@@ -329,7 +332,7 @@ namespace PhotoResizer
             this.labelTitle.AutoSize = true;
             this.labelTitle.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelTitle.Name = "labelTitle";
-            this.labelTitle.Text = "Title:";
+            resources.ApplyResources(this.labelTitle, "labelTitle");
             // 
             // textBoxTitle
             // 
@@ -355,7 +358,7 @@ namespace PhotoResizer
             this.labelTargetRoot.AutoSize = true;
             this.labelTargetRoot.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelTargetRoot.Name = "labelTargetRoot";
-            this.labelTargetRoot.Text = "Folder:";
+            resources.ApplyResources(this.labelTargetRoot, "labelTargetRoot");
             // 
             // textBoxTargetRoot
             // 
@@ -367,7 +370,7 @@ namespace PhotoResizer
             this.buttonTargetBrowse.AutoSize = true;
             this.buttonTargetBrowse.UseVisualStyleBackColor = true;
             this.buttonTargetBrowse.Name = "buttonTargetBrowse";
-            this.buttonTargetBrowse.Text = "...";
+            resources.ApplyResources(this.buttonTargetBrowse, "buttonTargetBrowse");
             this.buttonTargetBrowse.Click += new System.EventHandler(this.buttonTargetBrowse_Click);
             // 
             // checkBoxShowTargetFolder
@@ -375,42 +378,42 @@ namespace PhotoResizer
             this.checkBoxShowTargetFolder.AutoSize = true;
             this.checkBoxShowTargetFolder.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxShowTargetFolder.Name = "checkBoxShowTargetFolder";
-            this.checkBoxShowTargetFolder.Text = "Show target folder";
+            resources.ApplyResources(this.checkBoxShowTargetFolder, "checkBoxShowTargetFolder");
             // 
             // checkBoxOverwrite
             // 
             this.checkBoxOverwrite.AutoSize = true;
             this.checkBoxOverwrite.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxOverwrite.Name = "checkBoxOverwrite";
-            this.checkBoxOverwrite.Text = "Overwrite";
+            resources.ApplyResources(this.checkBoxOverwrite, "checkBoxOverwrite");
             // 
             // checkBoxAskOverwrite
             // 
             this.checkBoxAskOverwrite.AutoSize = true;
             this.checkBoxAskOverwrite.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxAskOverwrite.Name = "checkBoxAskOverwrite";
-            this.checkBoxAskOverwrite.Text = "Ask before overwrite";
+            resources.ApplyResources(this.checkBoxAskOverwrite, "checkBoxAskOverwrite");
             // 
             // checkBoxKeepExif
             // 
             this.checkBoxKeepExif.AutoSize = true;
             this.checkBoxKeepExif.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxKeepExif.Name = "checkBoxKeepExif";
-            this.checkBoxKeepExif.Text = "Keep EXIF";
+            resources.ApplyResources(this.checkBoxKeepExif, "checkBoxKeepExif");
             // 
             // checkBoxMoveFile
             // 
             this.checkBoxMoveFile.AutoSize = true;
             this.checkBoxMoveFile.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxMoveFile.Name = "checkBoxMoveFile";
-            this.checkBoxMoveFile.Text = "Move";
+            resources.ApplyResources(this.checkBoxMoveFile, "checkBoxMoveFile");
             // 
             // labelFtpUrl
             // 
             this.labelFtpUrl.AutoSize = true;
             this.labelFtpUrl.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFtpUrl.Name = "labelFtpUrl";
-            this.labelFtpUrl.Text = "FTP address:";
+            resources.ApplyResources(this.labelFtpUrl, "labelFtpUrl");
             // 
             // textBoxFtpUrl
             // 
@@ -422,7 +425,7 @@ namespace PhotoResizer
             this.buttonFtpTest.AutoSize = true;
             this.buttonFtpTest.UseVisualStyleBackColor = true;
             this.buttonFtpTest.Name = "buttonFtpTest";
-            this.buttonFtpTest.Text = "Test";
+            resources.ApplyResources(this.buttonFtpTest, "buttonFtpTest");
             this.buttonFtpTest.Click += new System.EventHandler(this.buttonFtpTest_Click);
             // 
             // labelFtpUser
@@ -430,7 +433,7 @@ namespace PhotoResizer
             this.labelFtpUser.AutoSize = true;
             this.labelFtpUser.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFtpUser.Name = "labelFtpUser";
-            this.labelFtpUser.Text = "User:";
+            resources.ApplyResources(this.labelFtpUser, "labelFtpUser");
             // 
             // textBoxFtpUser
             // 
@@ -442,7 +445,7 @@ namespace PhotoResizer
             this.labelFtpPassword.AutoSize = true;
             this.labelFtpPassword.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFtpPassword.Name = "labelFtpPassword";
-            this.labelFtpPassword.Text = "Password:";
+            resources.ApplyResources(this.labelFtpPassword, "labelFtpPassword");
             // 
             // textBoxFtpPassword
             // 
@@ -455,7 +458,7 @@ namespace PhotoResizer
             this.labelSmtpHost.AutoSize = true;
             this.labelSmtpHost.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelSmtpHost.Name = "labelSmtpHost";
-            this.labelSmtpHost.Text = "SMTP server:";
+            resources.ApplyResources(this.labelSmtpHost, "labelSmtpHost");
             // 
             // textBoxSmtpHost
             // 
@@ -467,7 +470,7 @@ namespace PhotoResizer
             this.buttonEmailTemplate.AutoSize = true;
             this.buttonEmailTemplate.UseVisualStyleBackColor = true;
             this.buttonEmailTemplate.Name = "buttonEmailTemplate";
-            this.buttonEmailTemplate.Text = "Message...";
+            resources.ApplyResources(this.buttonEmailTemplate, "buttonEmailTemplate");
             this.buttonEmailTemplate.Click += new System.EventHandler(this.buttonEmailTemplate_Click);
             // 
             // labelSmtpPort
@@ -475,7 +478,7 @@ namespace PhotoResizer
             this.labelSmtpPort.AutoSize = true;
             this.labelSmtpPort.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelSmtpPort.Name = "labelSmtpPort";
-            this.labelSmtpPort.Text = "Port:";
+            resources.ApplyResources(this.labelSmtpPort, "labelSmtpPort");
             // 
             // numericUpDownSmtpPort
             // 
@@ -487,14 +490,14 @@ namespace PhotoResizer
             this.checkBoxSmtpSsl.AutoSize = true;
             this.checkBoxSmtpSsl.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxSmtpSsl.Name = "checkBoxSmtpSsl";
-            this.checkBoxSmtpSsl.Text = "SSL";
+            resources.ApplyResources(this.checkBoxSmtpSsl, "checkBoxSmtpSsl");
             // 
             // labelSmtpUser
             // 
             this.labelSmtpUser.AutoSize = true;
             this.labelSmtpUser.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelSmtpUser.Name = "labelSmtpUser";
-            this.labelSmtpUser.Text = "User:";
+            resources.ApplyResources(this.labelSmtpUser, "labelSmtpUser");
             // 
             // textBoxSmtpUser
             // 
@@ -506,7 +509,7 @@ namespace PhotoResizer
             this.labelSmtpPassword.AutoSize = true;
             this.labelSmtpPassword.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelSmtpPassword.Name = "labelSmtpPassword";
-            this.labelSmtpPassword.Text = "Password:";
+            resources.ApplyResources(this.labelSmtpPassword, "labelSmtpPassword");
             // 
             // textBoxSmtpPassword
             // 
@@ -519,14 +522,14 @@ namespace PhotoResizer
             this.checkBoxClipboardNotify.AutoSize = true;
             this.checkBoxClipboardNotify.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxClipboardNotify.Name = "checkBoxClipboardNotify";
-            this.checkBoxClipboardNotify.Text = "Notify";
+            resources.ApplyResources(this.checkBoxClipboardNotify, "checkBoxClipboardNotify");
             // 
             // labelFacebookMode
             // 
             this.labelFacebookMode.AutoSize = true;
             this.labelFacebookMode.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFacebookMode.Name = "labelFacebookMode";
-            this.labelFacebookMode.Text = "Album:";
+            resources.ApplyResources(this.labelFacebookMode, "labelFacebookMode");
             // 
             // comboBoxFacebookMode
             // 
@@ -539,7 +542,7 @@ namespace PhotoResizer
             this.labelFacebookAlbumName.AutoSize = true;
             this.labelFacebookAlbumName.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelFacebookAlbumName.Name = "labelFacebookAlbumName";
-            this.labelFacebookAlbumName.Text = "Album name:";
+            resources.ApplyResources(this.labelFacebookAlbumName, "labelFacebookAlbumName");
             // 
             // textBoxFacebookAlbumName
             // 
@@ -551,19 +554,20 @@ namespace PhotoResizer
             this.checkBoxFacebookAddComment.AutoSize = true;
             this.checkBoxFacebookAddComment.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxFacebookAddComment.Name = "checkBoxFacebookAddComment";
-            this.checkBoxFacebookAddComment.Text = "Ask for a caption";
+            resources.ApplyResources(this.checkBoxFacebookAddComment, "checkBoxFacebookAddComment");
             // 
             // tabPageImage
             // 
+            this.tabPageImage.AutoScroll = true;
             this.tabPageImage.Controls.Add(this.tableLayoutPanelImage);
             this.tabPageImage.Name = "tabPageImage";
             this.tabPageImage.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageImage.Text = "Size";
+            resources.ApplyResources(this.tabPageImage, "tabPageImage");
             this.tabPageImage.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelImage
             // 
-            this.tableLayoutPanelImage.AutoScroll = true;
+            this.tableLayoutPanelImage.AutoSize = true;
             this.tableLayoutPanelImage.ColumnCount = 3;
             this.tableLayoutPanelImage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelImage.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -586,7 +590,7 @@ namespace PhotoResizer
             this.tableLayoutPanelImage.Controls.Add(this.comboBoxRotate, 1, 9);
             this.tableLayoutPanelImage.Controls.Add(this.checkBoxFlipHorizontally, 1, 10);
             this.tableLayoutPanelImage.Controls.Add(this.checkBoxFlipVertically, 1, 11);
-            this.tableLayoutPanelImage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelImage.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelImage.Name = "tableLayoutPanelImage";
             this.tableLayoutPanelImage.RowCount = 12;
             // 
@@ -595,14 +599,14 @@ namespace PhotoResizer
             this.checkBoxResizeEnabled.AutoSize = true;
             this.checkBoxResizeEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxResizeEnabled.Name = "checkBoxResizeEnabled";
-            this.checkBoxResizeEnabled.Text = "Resize";
+            resources.ApplyResources(this.checkBoxResizeEnabled, "checkBoxResizeEnabled");
             // 
             // labelResizeMode
             // 
             this.labelResizeMode.AutoSize = true;
             this.labelResizeMode.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelResizeMode.Name = "labelResizeMode";
-            this.labelResizeMode.Text = "Mode:";
+            resources.ApplyResources(this.labelResizeMode, "labelResizeMode");
             // 
             // comboBoxResizeMode
             // 
@@ -616,7 +620,7 @@ namespace PhotoResizer
             this.labelWidth.AutoSize = true;
             this.labelWidth.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWidth.Name = "labelWidth";
-            this.labelWidth.Text = "Width:";
+            resources.ApplyResources(this.labelWidth, "labelWidth");
             // 
             // numericUpDownWidth
             // 
@@ -628,7 +632,7 @@ namespace PhotoResizer
             this.labelHeight.AutoSize = true;
             this.labelHeight.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelHeight.Name = "labelHeight";
-            this.labelHeight.Text = "Height:";
+            resources.ApplyResources(this.labelHeight, "labelHeight");
             // 
             // numericUpDownHeight
             // 
@@ -652,21 +656,21 @@ namespace PhotoResizer
             this.checkBoxResizeSmallerImages.AutoSize = true;
             this.checkBoxResizeSmallerImages.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxResizeSmallerImages.Name = "checkBoxResizeSmallerImages";
-            this.checkBoxResizeSmallerImages.Text = "Resize smaller images";
+            resources.ApplyResources(this.checkBoxResizeSmallerImages, "checkBoxResizeSmallerImages");
             // 
             // checkBoxAutoSwitchSides
             // 
             this.checkBoxAutoSwitchSides.AutoSize = true;
             this.checkBoxAutoSwitchSides.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxAutoSwitchSides.Name = "checkBoxAutoSwitchSides";
-            this.checkBoxAutoSwitchSides.Text = "Auto switch sides";
+            resources.ApplyResources(this.checkBoxAutoSwitchSides, "checkBoxAutoSwitchSides");
             // 
             // labelInterpolation
             // 
             this.labelInterpolation.AutoSize = true;
             this.labelInterpolation.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelInterpolation.Name = "labelInterpolation";
-            this.labelInterpolation.Text = "Interpolation:";
+            resources.ApplyResources(this.labelInterpolation, "labelInterpolation");
             // 
             // comboBoxInterpolation
             // 
@@ -679,14 +683,14 @@ namespace PhotoResizer
             this.checkBoxRotateEnabled.AutoSize = true;
             this.checkBoxRotateEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxRotateEnabled.Name = "checkBoxRotateEnabled";
-            this.checkBoxRotateEnabled.Text = "Rotate / flip";
+            resources.ApplyResources(this.checkBoxRotateEnabled, "checkBoxRotateEnabled");
             // 
             // labelRotate
             // 
             this.labelRotate.AutoSize = true;
             this.labelRotate.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelRotate.Name = "labelRotate";
-            this.labelRotate.Text = "Rotate:";
+            resources.ApplyResources(this.labelRotate, "labelRotate");
             // 
             // comboBoxRotate
             // 
@@ -699,26 +703,27 @@ namespace PhotoResizer
             this.checkBoxFlipHorizontally.AutoSize = true;
             this.checkBoxFlipHorizontally.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxFlipHorizontally.Name = "checkBoxFlipHorizontally";
-            this.checkBoxFlipHorizontally.Text = "Flip horizontally";
+            resources.ApplyResources(this.checkBoxFlipHorizontally, "checkBoxFlipHorizontally");
             // 
             // checkBoxFlipVertically
             // 
             this.checkBoxFlipVertically.AutoSize = true;
             this.checkBoxFlipVertically.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxFlipVertically.Name = "checkBoxFlipVertically";
-            this.checkBoxFlipVertically.Text = "Flip vertically";
+            resources.ApplyResources(this.checkBoxFlipVertically, "checkBoxFlipVertically");
             // 
             // tabPageWatermark
             // 
+            this.tabPageWatermark.AutoScroll = true;
             this.tabPageWatermark.Controls.Add(this.tableLayoutPanelWatermark);
             this.tabPageWatermark.Name = "tabPageWatermark";
             this.tabPageWatermark.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageWatermark.Text = "Watermark";
+            resources.ApplyResources(this.tabPageWatermark, "tabPageWatermark");
             this.tabPageWatermark.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelWatermark
             // 
-            this.tableLayoutPanelWatermark.AutoScroll = true;
+            this.tableLayoutPanelWatermark.AutoSize = true;
             this.tableLayoutPanelWatermark.ColumnCount = 3;
             this.tableLayoutPanelWatermark.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelWatermark.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -749,7 +754,7 @@ namespace PhotoResizer
             this.tableLayoutPanelWatermark.Controls.Add(this.numericUpDownWatermarkAngle, 1, 10);
             this.tableLayoutPanelWatermark.Controls.Add(this.labelWatermarkShadow, 0, 11);
             this.tableLayoutPanelWatermark.Controls.Add(this.numericUpDownWatermarkShadow, 1, 11);
-            this.tableLayoutPanelWatermark.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelWatermark.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelWatermark.Name = "tableLayoutPanelWatermark";
             this.tableLayoutPanelWatermark.RowCount = 12;
             // 
@@ -758,7 +763,7 @@ namespace PhotoResizer
             this.checkBoxWatermarkEnabled.AutoSize = true;
             this.checkBoxWatermarkEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxWatermarkEnabled.Name = "checkBoxWatermarkEnabled";
-            this.checkBoxWatermarkEnabled.Text = "Watermark";
+            resources.ApplyResources(this.checkBoxWatermarkEnabled, "checkBoxWatermarkEnabled");
             // 
             // listBoxWatermarks
             // 
@@ -771,7 +776,7 @@ namespace PhotoResizer
             this.buttonWatermarkAdd.AutoSize = true;
             this.buttonWatermarkAdd.UseVisualStyleBackColor = true;
             this.buttonWatermarkAdd.Name = "buttonWatermarkAdd";
-            this.buttonWatermarkAdd.Text = "Add";
+            resources.ApplyResources(this.buttonWatermarkAdd, "buttonWatermarkAdd");
             this.buttonWatermarkAdd.Click += new System.EventHandler(this.buttonWatermarkAdd_Click);
             // 
             // buttonWatermarkRemove
@@ -779,7 +784,7 @@ namespace PhotoResizer
             this.buttonWatermarkRemove.AutoSize = true;
             this.buttonWatermarkRemove.UseVisualStyleBackColor = true;
             this.buttonWatermarkRemove.Name = "buttonWatermarkRemove";
-            this.buttonWatermarkRemove.Text = "Remove";
+            resources.ApplyResources(this.buttonWatermarkRemove, "buttonWatermarkRemove");
             this.buttonWatermarkRemove.Click += new System.EventHandler(this.buttonWatermarkRemove_Click);
             // 
             // checkBoxWatermarkItemEnabled
@@ -787,14 +792,14 @@ namespace PhotoResizer
             this.checkBoxWatermarkItemEnabled.AutoSize = true;
             this.checkBoxWatermarkItemEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxWatermarkItemEnabled.Name = "checkBoxWatermarkItemEnabled";
-            this.checkBoxWatermarkItemEnabled.Text = "Enabled";
+            resources.ApplyResources(this.checkBoxWatermarkItemEnabled, "checkBoxWatermarkItemEnabled");
             // 
             // labelWatermarkText
             // 
             this.labelWatermarkText.AutoSize = true;
             this.labelWatermarkText.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkText.Name = "labelWatermarkText";
-            this.labelWatermarkText.Text = "Text:";
+            resources.ApplyResources(this.labelWatermarkText, "labelWatermarkText");
             // 
             // textBoxWatermarkText
             // 
@@ -806,7 +811,7 @@ namespace PhotoResizer
             this.labelWatermarkPosition.AutoSize = true;
             this.labelWatermarkPosition.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkPosition.Name = "labelWatermarkPosition";
-            this.labelWatermarkPosition.Text = "Position:";
+            resources.ApplyResources(this.labelWatermarkPosition, "labelWatermarkPosition");
             // 
             // comboBoxWatermarkPosition
             // 
@@ -819,14 +824,14 @@ namespace PhotoResizer
             this.labelWatermarkFont.AutoSize = true;
             this.labelWatermarkFont.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkFont.Name = "labelWatermarkFont";
-            this.labelWatermarkFont.Text = "Font:";
+            resources.ApplyResources(this.labelWatermarkFont, "labelWatermarkFont");
             // 
             // buttonWatermarkFont
             // 
             this.buttonWatermarkFont.AutoSize = true;
             this.buttonWatermarkFont.UseVisualStyleBackColor = true;
             this.buttonWatermarkFont.Name = "buttonWatermarkFont";
-            this.buttonWatermarkFont.Text = "Font...";
+            resources.ApplyResources(this.buttonWatermarkFont, "buttonWatermarkFont");
             this.buttonWatermarkFont.Click += new System.EventHandler(this.buttonWatermarkFont_Click);
             // 
             // buttonWatermarkColor
@@ -834,7 +839,7 @@ namespace PhotoResizer
             this.buttonWatermarkColor.AutoSize = true;
             this.buttonWatermarkColor.UseVisualStyleBackColor = true;
             this.buttonWatermarkColor.Name = "buttonWatermarkColor";
-            this.buttonWatermarkColor.Text = "Colour...";
+            resources.ApplyResources(this.buttonWatermarkColor, "buttonWatermarkColor");
             this.buttonWatermarkColor.Click += new System.EventHandler(this.buttonWatermarkColor_Click);
             // 
             // labelWatermarkSize
@@ -842,7 +847,7 @@ namespace PhotoResizer
             this.labelWatermarkSize.AutoSize = true;
             this.labelWatermarkSize.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkSize.Name = "labelWatermarkSize";
-            this.labelWatermarkSize.Text = "Size:";
+            resources.ApplyResources(this.labelWatermarkSize, "labelWatermarkSize");
             // 
             // numericUpDownWatermarkSize
             // 
@@ -860,7 +865,7 @@ namespace PhotoResizer
             this.labelWatermarkOffsetX.AutoSize = true;
             this.labelWatermarkOffsetX.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkOffsetX.Name = "labelWatermarkOffsetX";
-            this.labelWatermarkOffsetX.Text = "Offset X:";
+            resources.ApplyResources(this.labelWatermarkOffsetX, "labelWatermarkOffsetX");
             // 
             // numericUpDownWatermarkOffsetX
             // 
@@ -878,7 +883,7 @@ namespace PhotoResizer
             this.labelWatermarkOffsetY.AutoSize = true;
             this.labelWatermarkOffsetY.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkOffsetY.Name = "labelWatermarkOffsetY";
-            this.labelWatermarkOffsetY.Text = "Offset Y:";
+            resources.ApplyResources(this.labelWatermarkOffsetY, "labelWatermarkOffsetY");
             // 
             // numericUpDownWatermarkOffsetY
             // 
@@ -890,7 +895,7 @@ namespace PhotoResizer
             this.labelWatermarkOpacity.AutoSize = true;
             this.labelWatermarkOpacity.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkOpacity.Name = "labelWatermarkOpacity";
-            this.labelWatermarkOpacity.Text = "Opacity:";
+            resources.ApplyResources(this.labelWatermarkOpacity, "labelWatermarkOpacity");
             // 
             // numericUpDownWatermarkOpacity
             // 
@@ -902,7 +907,7 @@ namespace PhotoResizer
             this.labelWatermarkAngle.AutoSize = true;
             this.labelWatermarkAngle.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkAngle.Name = "labelWatermarkAngle";
-            this.labelWatermarkAngle.Text = "Angle:";
+            resources.ApplyResources(this.labelWatermarkAngle, "labelWatermarkAngle");
             // 
             // numericUpDownWatermarkAngle
             // 
@@ -914,7 +919,7 @@ namespace PhotoResizer
             this.labelWatermarkShadow.AutoSize = true;
             this.labelWatermarkShadow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelWatermarkShadow.Name = "labelWatermarkShadow";
-            this.labelWatermarkShadow.Text = "Shadow:";
+            resources.ApplyResources(this.labelWatermarkShadow, "labelWatermarkShadow");
             // 
             // numericUpDownWatermarkShadow
             // 
@@ -923,15 +928,16 @@ namespace PhotoResizer
             // 
             // tabPageBorder
             // 
+            this.tabPageBorder.AutoScroll = true;
             this.tabPageBorder.Controls.Add(this.tableLayoutPanelBorder);
             this.tabPageBorder.Name = "tabPageBorder";
             this.tabPageBorder.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageBorder.Text = "Border";
+            resources.ApplyResources(this.tabPageBorder, "tabPageBorder");
             this.tabPageBorder.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelBorder
             // 
-            this.tableLayoutPanelBorder.AutoScroll = true;
+            this.tableLayoutPanelBorder.AutoSize = true;
             this.tableLayoutPanelBorder.ColumnCount = 3;
             this.tableLayoutPanelBorder.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelBorder.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -942,7 +948,7 @@ namespace PhotoResizer
             this.tableLayoutPanelBorder.Controls.Add(this.c_BorderControlInner, 1, 3);
             this.tableLayoutPanelBorder.Controls.Add(this.c_LineSeparator2, 1, 4);
             this.tableLayoutPanelBorder.Controls.Add(this.c_BorderControlShadow, 1, 5);
-            this.tableLayoutPanelBorder.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelBorder.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelBorder.Name = "tableLayoutPanelBorder";
             this.tableLayoutPanelBorder.RowCount = 6;
             // 
@@ -951,7 +957,7 @@ namespace PhotoResizer
             this.checkBoxBorderEnabled.AutoSize = true;
             this.checkBoxBorderEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxBorderEnabled.Name = "checkBoxBorderEnabled";
-            this.checkBoxBorderEnabled.Text = "Borders";
+            resources.ApplyResources(this.checkBoxBorderEnabled, "checkBoxBorderEnabled");
             // 
             // c_BorderControlOuter
             // 
@@ -980,15 +986,16 @@ namespace PhotoResizer
             // 
             // tabPageRename
             // 
+            this.tabPageRename.AutoScroll = true;
             this.tabPageRename.Controls.Add(this.tableLayoutPanelRename);
             this.tabPageRename.Name = "tabPageRename";
             this.tabPageRename.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageRename.Text = "Rename";
+            resources.ApplyResources(this.tabPageRename, "tabPageRename");
             this.tabPageRename.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanelRename
             // 
-            this.tableLayoutPanelRename.AutoScroll = true;
+            this.tableLayoutPanelRename.AutoSize = true;
             this.tableLayoutPanelRename.ColumnCount = 3;
             this.tableLayoutPanelRename.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelRename.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -1008,7 +1015,7 @@ namespace PhotoResizer
             this.tableLayoutPanelRename.Controls.Add(this.comboBoxColorDepth, 1, 7);
             this.tableLayoutPanelRename.Controls.Add(this.labelImageFormat, 0, 8);
             this.tableLayoutPanelRename.Controls.Add(this.comboBoxImageFormat, 1, 8);
-            this.tableLayoutPanelRename.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelRename.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelRename.Name = "tableLayoutPanelRename";
             this.tableLayoutPanelRename.RowCount = 9;
             // 
@@ -1017,14 +1024,14 @@ namespace PhotoResizer
             this.checkBoxRenameEnabled.AutoSize = true;
             this.checkBoxRenameEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxRenameEnabled.Name = "checkBoxRenameEnabled";
-            this.checkBoxRenameEnabled.Text = "Rename";
+            resources.ApplyResources(this.checkBoxRenameEnabled, "checkBoxRenameEnabled");
             // 
             // labelRenameTemplate
             // 
             this.labelRenameTemplate.AutoSize = true;
             this.labelRenameTemplate.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelRenameTemplate.Name = "labelRenameTemplate";
-            this.labelRenameTemplate.Text = "Template:";
+            resources.ApplyResources(this.labelRenameTemplate, "labelRenameTemplate");
             // 
             // textBoxRenameTemplate
             // 
@@ -1036,14 +1043,14 @@ namespace PhotoResizer
             this.labelRenameHelp.AutoSize = true;
             this.labelRenameHelp.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelRenameHelp.Name = "labelRenameHelp";
-            this.labelRenameHelp.Text = "[#OriginalName] [#Name] [#SequenceNumber:000] [#<EXIF name>]";
+            resources.ApplyResources(this.labelRenameHelp, "labelRenameHelp");
             // 
             // labelPrefix
             // 
             this.labelPrefix.AutoSize = true;
             this.labelPrefix.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelPrefix.Name = "labelPrefix";
-            this.labelPrefix.Text = "Prefix:";
+            resources.ApplyResources(this.labelPrefix, "labelPrefix");
             // 
             // textBoxPrefix
             // 
@@ -1055,7 +1062,7 @@ namespace PhotoResizer
             this.labelPostfix.AutoSize = true;
             this.labelPostfix.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelPostfix.Name = "labelPostfix";
-            this.labelPostfix.Text = "Postfix:";
+            resources.ApplyResources(this.labelPostfix, "labelPostfix");
             // 
             // textBoxPostfix
             // 
@@ -1067,7 +1074,7 @@ namespace PhotoResizer
             this.labelStartSequence.AutoSize = true;
             this.labelStartSequence.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelStartSequence.Name = "labelStartSequence";
-            this.labelStartSequence.Text = "Start number:";
+            resources.ApplyResources(this.labelStartSequence, "labelStartSequence");
             // 
             // numericUpDownStartSequence
             // 
@@ -1079,14 +1086,14 @@ namespace PhotoResizer
             this.checkBoxColorDepthEnabled.AutoSize = true;
             this.checkBoxColorDepthEnabled.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxColorDepthEnabled.Name = "checkBoxColorDepthEnabled";
-            this.checkBoxColorDepthEnabled.Text = "Colour depth";
+            resources.ApplyResources(this.checkBoxColorDepthEnabled, "checkBoxColorDepthEnabled");
             // 
             // labelColorDepth
             // 
             this.labelColorDepth.AutoSize = true;
             this.labelColorDepth.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelColorDepth.Name = "labelColorDepth";
-            this.labelColorDepth.Text = "Colour depth:";
+            resources.ApplyResources(this.labelColorDepth, "labelColorDepth");
             // 
             // comboBoxColorDepth
             // 
@@ -1099,7 +1106,7 @@ namespace PhotoResizer
             this.labelImageFormat.AutoSize = true;
             this.labelImageFormat.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelImageFormat.Name = "labelImageFormat";
-            this.labelImageFormat.Text = "Output format:";
+            resources.ApplyResources(this.labelImageFormat, "labelImageFormat");
             // 
             // comboBoxImageFormat
             // 
@@ -1121,7 +1128,7 @@ namespace PhotoResizer
             this.buttonOk.Location = new System.Drawing.Point(316, 6);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(75, 24);
-            this.buttonOk.Text = "OK";
+            resources.ApplyResources(this.buttonOk, "buttonOk");
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -1132,7 +1139,7 @@ namespace PhotoResizer
             this.buttonCancel.Location = new System.Drawing.Point(397, 6);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 24);
-            this.buttonCancel.Text = "Cancel";
+            resources.ApplyResources(this.buttonCancel, "buttonCancel");
             this.buttonCancel.UseVisualStyleBackColor = true;
             // 
             // FormSettings
@@ -1147,7 +1154,7 @@ namespace PhotoResizer
             this.Name = "FormSettings";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Settings";
+            resources.ApplyResources(this, "$this");
             this.c_TabControlSettings.ResumeLayout(false);
             this.panelButtons.ResumeLayout(false);
             this.ResumeLayout(false);

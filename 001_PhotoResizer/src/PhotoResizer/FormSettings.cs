@@ -65,6 +65,9 @@ namespace PhotoResizer
             numericUpDownWatermarkAngle.Minimum = -360;
             numericUpDownWatermarkAngle.Maximum = 360;
             numericUpDownWatermarkShadow.Maximum = 100;
+            c_BorderControlOuter.Caption = "Outer";
+            c_BorderControlInner.Caption = "Inner";
+            c_BorderControlShadow.Caption = "Shadow";
             c_BorderControlOuter.BorderType = C_Border.BorderTypeEnum.Outer;
             c_BorderControlInner.BorderType = C_Border.BorderTypeEnum.Inner;
             c_BorderControlShadow.BorderType = C_Border.BorderTypeEnum.Shadow;
