@@ -85,12 +85,14 @@ namespace PhotoResizer.Tests
         [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToHeight, 999, 300, 800, 600, 400, 300)]
         [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToInside, 400, 400, 800, 600, 400, 300)]
         [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToExactSize, 400, 400, 800, 600, 400, 400)]
+        [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToPercentage, 50, 25, 800, 600, 400, 150)]
         [InlineData(C_ImageResizeSettings.ResizeModeEnum.ResizeToInside, 400, 400, 200, 100, 200, 100)]
         public void ResizeModesGiveTheSizesTheyCompute(C_ImageResizeSettings.ResizeModeEnum mode, int width, int height, int sourceWidth, int sourceHeight, int expectedWidth, int expectedHeight)
         {
             C_ProcessSettings settings = Settings();
             settings.ImageSettings.ImageResizeSettings.ResizeMode = mode;
             settings.ImageSettings.ImageResizeSettings.NewSize = new Size(width, height);
+            settings.ImageSettings.ImageResizeSettings.PercentSize = new SizeF(width, height);
             string result = Transform(settings, Photo(Path.Combine(_folder, "a.jpg"), sourceWidth, sourceHeight, ImageFormat.Jpeg));
             Assert.Equal(new Size(expectedWidth, expectedHeight), SizeOf(result));
         }
@@ -104,6 +106,19 @@ namespace PhotoResizer.Tests
             settings.ImageSettings.ImageResizeSettings.Rotate = C_ImageResizeSettings.RotateEnum.Rotate90;
             string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png));
             Assert.Equal(new Size(60, 80), SizeOf(result));
+        }
+
+        [Fact]
+        public void AutoSwitchSidesTurnsTheImageToTheTargetsOrientation()
+        {
+            C_ProcessSettings settings = Settings();
+            settings.ImageSettings.ImageResizeSettings.ResizeMode = C_ImageResizeSettings.ResizeModeEnum.ResizeToExactSize;
+            settings.ImageSettings.ImageResizeSettings.NewSize = new Size(30, 40);
+            settings.TargetSettings.Overwrite = true;
+            string source = Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png);
+            Assert.Equal(new Size(30, 40), SizeOf(Transform(settings, source)));
+            settings.ImageSettings.ImageResizeSettings.AutoSwitchSides = true;
+            Assert.Equal(new Size(40, 30), SizeOf(Transform(settings, source)));
         }
 
         [Fact]
