@@ -151,7 +151,7 @@ namespace PhotoResizer.Tests
         }
 
         [Fact]
-        public void OuterBorderGrowsTheImage()
+        public void OuterAndShadowBordersGrowTheImageAndTheInnerFramesIt()
         {
             C_ProcessSettings settings = Settings();
             settings.ImageSettings.ResizeEnabled = false;
@@ -160,8 +160,15 @@ namespace PhotoResizer.Tests
             border.BorderType = C_Border.BorderTypeEnum.Outer;
             border.Width = 10;
             settings.ImageSettings.ImageBorderSettings.Borders.Add(border);
+            foreach (C_Border.BorderTypeEnum type in new[] { C_Border.BorderTypeEnum.Inner, C_Border.BorderTypeEnum.Shadow })
+            {
+                C_Border other = new C_Border();
+                other.BorderType = type;
+                other.Width = 10;
+                settings.ImageSettings.ImageBorderSettings.Borders.Add(other);
+            }
             string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png));
-            Assert.Equal(new Size(100, 80), SizeOf(result));
+            Assert.Equal(new Size(120, 100), SizeOf(result));
         }
 
         [Fact]

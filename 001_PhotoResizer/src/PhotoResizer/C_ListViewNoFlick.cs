@@ -12,7 +12,6 @@ namespace PhotoResizer
         public C_ListViewNoFlick(IContainer container)
         {
             container.Add(this);
-            this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
             this.DoubleBuffered = true;
         }
     }
