@@ -554,17 +554,6 @@ namespace PhotoResizer
                 resultBitmap = draw.Draw(resultBitmap);
             }
             #endregion
-            #region color deep
-            if (_processSettings.ImageSettings.ColorDepthEnabled)
-            {
-                // Undefined means no conversion is wanted even when colour depth is enabled.
-                if (_processSettings.ImageSettings.TargetPixelFormat != PixelFormat.Undefined)
-                {
-                    resultBitmap = ConvertToBitDeep(resultBitmap, _processSettings.ImageSettings.TargetPixelFormat, memoryStream);
-                }
-
-            }
-            #endregion
             #region website text
             try
             {
@@ -594,6 +583,17 @@ namespace PhotoResizer
             catch
             {
                 throw;
+            }
+            #endregion
+            #region color deep
+            if (_processSettings.ImageSettings.ColorDepthEnabled)
+            {
+                // Undefined means no conversion is wanted even when colour depth is enabled.
+                if (_processSettings.ImageSettings.TargetPixelFormat != PixelFormat.Undefined)
+                {
+                    resultBitmap = ConvertToBitDeep(resultBitmap, _processSettings.ImageSettings.TargetPixelFormat, memoryStream);
+                }
+
             }
             #endregion
             return resultBitmap;
@@ -861,7 +861,7 @@ namespace PhotoResizer
                     // first. For example, x=10 sets mask 32 in byte 1.
                     if (img.GetPixel(x, y).GetBrightness() >= .5) currentLineByteArray[x / 8] |= (byte)(128 >> (x % 8));
                 }
-                Marshal.Copy(currentLineByteArray, 0, (IntPtr)((int)bmd.Scan0 + bmd.Stride * y), currentLineByteArray.Length);
+                Marshal.Copy(currentLineByteArray, 0, bmd.Scan0 + bmd.Stride * y, currentLineByteArray.Length);
             }
 
             bm.UnlockBits(bmd);
