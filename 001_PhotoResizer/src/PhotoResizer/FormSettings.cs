@@ -207,7 +207,7 @@ namespace PhotoResizer
             ReadWatermark();
 
             image.BorderEnabled = checkBoxBorderEnabled.Checked;
-            image.ImageBorderSettings.Borders = new List<C_Border>(new C_Border[] { c_BorderControlOuter.BorderDraw, c_BorderControlInner.BorderDraw, c_BorderControlShadow.BorderDraw });
+            image.ImageBorderSettings.Borders = new List<C_Border>(new C_Border[] { c_BorderControlOuter.BorderDraw, c_BorderControlShadow.BorderDraw, c_BorderControlInner.BorderDraw });
 
             image.RenameEnabled = checkBoxRenameEnabled.Checked;
             image.ImageRenameSettings.RenameTemplate = textBoxRenameTemplate.Text;
