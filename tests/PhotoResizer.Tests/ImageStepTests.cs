@@ -29,10 +29,9 @@ namespace PhotoResizer.Tests
             return path;
         }
 
-        private C_ProcessSettings Settings()
+        private C_ProcessSettings Settings(C_ProcessSettings settings = null)
         {
-            C_ProcessSettings settings = new C_ProcessSettings(null);
-            settings.AppMode = FormMain.AppModeEnum.Basic;
+            settings = settings ?? new C_ProcessSettings(null);
             settings.TargetSettings.RootUri = Path.Combine(_folder, "out");
             Directory.CreateDirectory(settings.TargetSettings.RootUri);
             return settings;
@@ -134,7 +133,7 @@ namespace PhotoResizer.Tests
             settings.ImageSettings.WaterMarkSettings.PrintingControls.Add(mark);
             string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 200, 100, ImageFormat.Png), 7);
             Assert.True(BrightPixels(result, new Rectangle(0, 0, 100, 50)) > 20);
-            Assert.Equal(0, BrightPixels(result, new Rectangle(100, 50, 100, 50)));
+            Assert.Equal(0, BrightPixels(result, new Rectangle(0, 50, 100, 50)));
         }
 
         [Fact]
@@ -143,32 +142,31 @@ namespace PhotoResizer.Tests
             C_ProcessSettings settings = Settings();
             settings.ImageSettings.ResizeEnabled = false;
             settings.ImageSettings.RenameEnabled = true;
-            string source = Photo(Path.Combine(_folder, "a.png"), 600, 400, ImageFormat.Png);
-            Assert.Equal(0, BrightPixels(Transform(settings, source), new Rectangle(300, 360, 300, 40)));
-            settings.AppMode = FormMain.AppModeEnum.TrialExpired;
-            settings.TargetSettings.Overwrite = true;
-            Assert.True(BrightPixels(Transform(settings, source), new Rectangle(300, 360, 300, 40)) > 10);
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 600, 400, ImageFormat.Png));
+            Assert.Equal(0, BrightPixels(result, new Rectangle(0, 0, 600, 360)));
+            Assert.True(BrightPixels(result, new Rectangle(300, 360, 300, 40)) > 10);
         }
 
         [Fact]
         public void OuterAndShadowBordersGrowTheImageAndTheInnerFramesIt()
         {
-            C_ProcessSettings settings = Settings();
-            settings.ImageSettings.ResizeEnabled = false;
-            settings.ImageSettings.BorderEnabled = true;
-            C_Border border = new C_Border();
-            border.BorderType = C_Border.BorderTypeEnum.Outer;
-            border.Width = 10;
-            settings.ImageSettings.ImageBorderSettings.Borders.Add(border);
-            foreach (C_Border.BorderTypeEnum type in new[] { C_Border.BorderTypeEnum.Inner, C_Border.BorderTypeEnum.Shadow })
+            FormSettings form = new FormSettings(Ui.NewPanel());
+            ((CheckBox)Ui.Field(form, "checkBoxBorderEnabled")).Checked = true;
+            foreach (string name in new[] { "c_BorderControlOuter", "c_BorderControlInner", "c_BorderControlShadow" })
             {
-                C_Border other = new C_Border();
-                other.BorderType = type;
-                other.Width = 10;
-                settings.ImageSettings.ImageBorderSettings.Borders.Add(other);
+                C_BorderControl control = (C_BorderControl)Ui.Field(form, name);
+                control.checkBoxFrameName.Checked = true;
+                control.numericUpDownWidth.Value = 10;
             }
-            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 80, 60, ImageFormat.Png));
-            Assert.Equal(new Size(120, 100), SizeOf(result));
+            Ui.Click(form, "buttonOk_Click");
+            C_ProcessSettings settings = Settings(form.ProcessSettings);
+            settings.ImageSettings.ResizeEnabled = false;
+            string result = Transform(settings, Photo(Path.Combine(_folder, "a.png"), 400, 300, ImageFormat.Png));
+            Assert.Equal(new Size(440, 340), SizeOf(result));
+            using (Bitmap bitmap = new Bitmap(result))
+            {
+                Assert.Equal(Color.FromArgb(40, 40, 40).ToArgb(), bitmap.GetPixel(220, 170).ToArgb());
+            }
         }
 
         [Fact]
@@ -184,19 +182,21 @@ namespace PhotoResizer.Tests
             Assert.True(File.Exists(result));
         }
 
-        [Fact]
-        public void OutputFormatAndColourDepthChangeTypeAndPixelFormat()
+        [Theory]
+        [InlineData(PixelFormat.PAlpha, PixelFormat.Format8bppIndexed)]
+        [InlineData(PixelFormat.Format1bppIndexed, PixelFormat.Format1bppIndexed)]
+        public void OutputFormatAndColourDepthChangeTypeAndPixelFormat(PixelFormat colourDepth, PixelFormat expected)
         {
             C_ProcessSettings settings = Settings();
             settings.ImageSettings.ImageResizeSettings.TargetImageFormatName = "png";
             settings.ImageSettings.ColorDepthEnabled = true;
-            settings.ImageSettings.TargetPixelFormat = PixelFormat.PAlpha;
+            settings.ImageSettings.TargetPixelFormat = colourDepth;
             string result = Transform(settings, Photo(Path.Combine(_folder, "a.jpg"), 80, 60, ImageFormat.Jpeg));
             Assert.Equal(".png", Path.GetExtension(result).ToLower());
             using (Image image = Image.FromFile(result))
             {
                 Assert.Equal(ImageFormat.Png.Guid, image.RawFormat.Guid);
-                Assert.Equal(PixelFormat.Format8bppIndexed, image.PixelFormat);
+                Assert.Equal(expected, image.PixelFormat);
             }
         }
 

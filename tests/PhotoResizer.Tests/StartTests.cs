@@ -48,11 +48,23 @@ namespace PhotoResizer.Tests
         }
 
         [Fact]
+        public void TheMainWindowOpensWhereItWasClosed()
+        {
+            Ui.NewPanel();
+            Program.FormMain.Show();
+            Program.FormMain.Location = new System.Drawing.Point(60, 40);
+            Program.FormMain.Close();
+            Program.FormMain = new FormMain();
+            Program.FormMain.Show();
+            Assert.Equal(new System.Drawing.Point(60, 40), Program.FormMain.Location);
+            Program.FormMain.Close();
+        }
+
+        [Fact]
         public void ARefusedLicenceGivesTrialExpired()
         {
             Ui.NewPanel();
             FormMain form = Program.FormMain;
-            form.AppMode = FormMain.AppModeEnum.Basic;
             Assert.NotEqual(System.IntPtr.Zero, form.Handle);
             System.Collections.Generic.List<string> texts = Ui.Answer(DialogResult.OK, () =>
             {
