@@ -48,7 +48,7 @@ namespace PhotoResizer.Tests
         }
 
         [Fact]
-        public void TheMainWindowOpensWhereItWasClosed()
+        public void TheMainAndPreviewWindowsOpenWhereTheyWereClosed()
         {
             Ui.NewPanel();
             Program.FormMain.Show();
@@ -57,6 +57,17 @@ namespace PhotoResizer.Tests
             Program.FormMain = new FormMain();
             Program.FormMain.Show();
             Assert.Equal(new System.Drawing.Point(60, 40), Program.FormMain.Location);
+
+            C_ProcessSettings settings = new C_ProcessSettings(null);
+            settings.SourceSettings.RootUri = settings.DataPath;
+            FormPreview preview = new FormPreview(settings);
+            preview.Show(Program.FormMain);
+            preview.Location = new System.Drawing.Point(300, 200);
+            preview.Close();
+            preview = new FormPreview(settings);
+            preview.Show(Program.FormMain);
+            Assert.Equal(new System.Drawing.Point(300, 200), preview.Location);
+            preview.Close();
             Program.FormMain.Close();
         }
 
