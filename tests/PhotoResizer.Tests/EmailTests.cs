@@ -113,5 +113,30 @@ namespace PhotoResizer.Tests
             attachment.ContentStream.CopyTo(content);
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, content.ToArray());
         }
+
+        [Fact]
+        public void MimeReadsCharsetsTransferEncodingsAndDispositionsAsWritten()
+        {
+            string head = string.Join("\r\n", new[] {
+                "Subject: a =?= b", "Content-Type: multipart/mixed; boundary=\"XX\"", "",
+                "--XX", "Content-Type: text/plain; charset=iso-8859-1", "", "" });
+            string tail = string.Join("\r\n", new[] { "", "",
+                "--XX", "Content-Type: application/octet-stream; name=\"qp.bin\"", "Content-Transfer-Encoding: quoted-printable", "",
+                "a=3Db=", "c", "d", "",
+                "--XX", "Content-Type: application/octet-stream; name=\"plain.bin\"", "", "hello", "",
+                "--XX", "Content-Type: application/octet-stream; name=\"upper.bin\"", "Content-Transfer-Encoding: BASE64", "Content-Disposition: inline; filename=\"upper.bin\"", "",
+                Convert.ToBase64String(new byte[] { 1, 2, 3, 4 }), "",
+                "--XX--", "" });
+            byte[] message = Encoding.ASCII.GetBytes(head).Concat(Encoding.GetEncoding("iso-8859-1").GetBytes("Grüße")).Concat(Encoding.ASCII.GetBytes(tail)).ToArray();
+            C_Mime mime = new C_Mime(message, Encoding.UTF8);
+            Assert.Contains("Grüße", mime.BodyText);
+            Assert.Equal(new[] { "qp.bin", "plain.bin", "upper.bin" }, mime.Attachments.Select(a => a.Name).ToArray());
+            Func<Attachment, string> text = a => new StreamReader(a.ContentStream).ReadToEnd();
+            Assert.StartsWith("a=bc\r\nd", text(mime.Attachments[0]));
+            Assert.StartsWith("hello", text(mime.Attachments[1]));
+            Assert.True(mime.Attachments[2].ContentDisposition.Inline);
+            Assert.Equal("a =?= b", new C_MimeProperty("subject", "a =?= b").Value);
+            Assert.NotNull(new C_MimeProperty("subject", "=?utf-8?Q?=41").Value);
+        }
     }
 }

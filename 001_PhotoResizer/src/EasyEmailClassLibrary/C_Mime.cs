@@ -200,8 +200,8 @@ namespace EasyEmailClassLibrary
 
         /// <summary>
         /// Handles the charset''value form, so "utf-8''n%C3%A4me.txt" becomes "näme.txt". UrlDecode
-        /// reads UTF-8 and turns '+' into a space. A name starting with '' is returned unchanged,
-        /// and a null name gives an empty string.
+        /// reads the bytes in the named charset and turns '+' into a space. A name starting with ''
+        /// is returned unchanged, and a null name gives an empty string.
         /// </summary>
         public static String GetEncodedFileName(String fileName)
         {
@@ -214,7 +214,7 @@ namespace EasyEmailClassLibrary
                 if (pos1 > 0)
                 {
                     String encoding = fileName.Substring(0, pos1);
-                    result += HttpUtility.UrlDecode(fileName.Substring(pos1 + 2));
+                    result += HttpUtility.UrlDecode(fileName.Substring(pos1 + 2), Encoding.GetEncoding(encoding));
                 }
                 else
                 {
@@ -249,7 +249,7 @@ namespace EasyEmailClassLibrary
                     int pos2 = header.IndexOf(">", pos1, StringComparison.CurrentCultureIgnoreCase);
                     if (pos2 > pos1)
                     {
-                        header = header.Substring(pos1, pos2 - pos1 + 2);
+                        header = header.Substring(pos1, pos2 - pos1 + 1);
 
                         // Find charset
                         int pos3 = header.IndexOf("charset=", StringComparison.CurrentCultureIgnoreCase);
@@ -308,7 +308,7 @@ namespace EasyEmailClassLibrary
 
                 if (pos1 >= 0)
                 {
-                    pos2 = value.IndexOf("?=", pos1);
+                    pos2 = value.IndexOf("?=", pos1 + 2);
                 }
 
                 while (pos1 >= 0 && pos1 < pos2)
@@ -318,9 +318,9 @@ namespace EasyEmailClassLibrary
 
                     // With Q encoding the text may begin with '=', as in "=?utf-8?Q?=C3=A4?=". The
                     // first "?=" found is then the one after Q, which leaves only "utf-8" and "Q",
-                    // so the search moves on to the next "?=".
+                    // so the search moves on to the next "?=", when there is one.
                     if (encParts.Length == 2 &&
-                        encParts[1].Length == 1)
+                        encParts[1].Length == 1 && value.IndexOf("?=", pos2 + 1) > pos2)
                     {
                         pos2 = value.IndexOf("?=", pos2 + 1);
                         propertyValue = value.Substring(pos1 + 2, pos2 - pos1 - 2);
@@ -371,9 +371,9 @@ namespace EasyEmailClassLibrary
                                     }
                                     catch
                                     {
-                                        // Retries once with two padding characters appended, for
+                                        // Retries once padded to a multiple of four characters, for
                                         // input whose padding was stripped.
-                                        bufferBytes = System.Convert.FromBase64String(encParts[2] + "==");
+                                        bufferBytes = System.Convert.FromBase64String(encParts[2].PadRight((encParts[2].Length + 3) / 4 * 4, '='));
                                     }
 
                                     decodedPropertyValue = _propertyEncoding.GetString(bufferBytes);
@@ -396,7 +396,7 @@ namespace EasyEmailClassLibrary
                     pos1 = value.IndexOf("=?");
                     if (pos1 >= 0)
                     {
-                        pos2 = value.IndexOf("?=", pos1);
+                        pos2 = value.IndexOf("?=", pos1 + 2);
                     }
                     else
                     {

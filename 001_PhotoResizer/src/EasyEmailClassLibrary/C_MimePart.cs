@@ -200,7 +200,8 @@ namespace EasyEmailClassLibrary
                         string contentTypeStr = null;
                         string name = null;
                         string contentId = null;
-                        string contentTransferEncodingStr = null;
+                        // A part without Content-Transfer-Encoding is 7bit (RFC 2045).
+                        string contentTransferEncodingStr = "7bit";
                         string contentDisposition = null;
 
                         if (mimePart.Content != null)
@@ -208,7 +209,7 @@ namespace EasyEmailClassLibrary
                             if (mimePart.Content.ContainsKey("content-id"))
                                 contentId = mimePart.Content["content-id"].Value;
                             if (mimePart.Content.ContainsKey("content-transfer-encoding"))
-                                contentTransferEncodingStr = mimePart.Content["content-transfer-encoding"].Value;
+                                contentTransferEncodingStr = mimePart.Content["content-transfer-encoding"].Value.ToLower().Trim();
                             if (mimePart.Content.ContainsKey("content-disposition"))
                                 contentDisposition = mimePart.Content["content-disposition"].Value;
                         }
@@ -238,14 +239,14 @@ namespace EasyEmailClassLibrary
                         {
                             //Задаем тип контента для данного блока
                             string attachmentContent = null;
-                            // The body lines are joined with no separator. For base64, for
-                            // example, lines "QUJD" and "REVG" become "QUJDREVG" before decoding.
-                            attachmentContent = string.Join(null, lines, startBoundary, endBoundary - startBoundary);
+                            // The body lines are joined with CRLF, as in the message. Base64
+                            // decoding skips the line breaks; quoted-printable and 7bit keep them.
+                            attachmentContent = string.Join("\r\n", lines, startBoundary, endBoundary - startBoundary);
                             _attachmentContent = ContentTransferDecoding(contentTransferEncodingStr, contentType.PropertyEncoding, ref attachmentContent);
                             MemoryStream ms = new MemoryStream(_attachmentContent);
                             // The Attachment reads from this stream, so it must stay open. It is
                             // released when _attachment is disposed in Dispose.
-                            _attachment = new Attachment(ms, name, contentType.Value);
+                            _attachment = new Attachment(ms, name, contentTypeStr);
                             if (contentId != null)
                                 _attachment.ContentId = contentId; //Задает идентификатор контента вложения.
                             try
@@ -258,9 +259,9 @@ namespace EasyEmailClassLibrary
                             try
                             {
                                 bool inline = false;
-                                if (Content.ContainsKey("content-type"))
+                                if (contentDisposition != null)
                                 {
-                                    inline = Content["content-type"].ContentTypeToLowerCase().StartsWith("inline");
+                                    inline = contentDisposition.ToLower().StartsWith("inline");
                                 }
                                 _attachment.ContentDisposition.Inline = inline;
                             }
@@ -414,9 +415,11 @@ namespace EasyEmailClassLibrary
             else
             {
                 //Если есть кодировка и она отлична от значения по умолчанию - переводим текст в тойже кодировке
+                // The text was read from the source in _currentEncoding above, so it is turned
+                // back into bytes with that same encoding.
                 if (_charSet != null && _charSet != _defaultEncoding)
                 {
-                    byte[] tmp = _defaultEncoding.GetBytes(mp.Value);
+                    byte[] tmp = _currentEncoding.GetBytes(mp.Value);
                     mp.Value = _charSet.GetString(tmp);
                 }
             }

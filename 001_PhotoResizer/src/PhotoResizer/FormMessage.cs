@@ -286,7 +286,7 @@ namespace PhotoResizer
                 {
                 	fromControl.Text = fromControl.Text.Replace(";;", ";");
                 }
-                fromControl.Text = fromControl.Text.Replace(" ", "");
+                fromControl.Text = fromControl.Text.Trim();
                 List<string> wordsList = C_EmailAddressParser.Parse(fromControl.Text);
                 foreach (string targetMailAddress in wordsList)
                 {
@@ -508,10 +508,13 @@ namespace PhotoResizer
                 MemoryStream stream = new MemoryStream();
                 // The stream is left positioned at its end. CreateMessage rewinds it before
                 // sending.
-                Clipboard.GetImage().Save(stream, ImageFormat.Jpeg);
+                using (Image image = Clipboard.GetImage())
+                {
+                    image.Save(stream, ImageFormat.Jpeg);
+                }
                 // Names run Image0.jpg, Image1.jpg and so on. The index only advances when the
                 // clipboard actually held an image.
-                attachment = new Attachment(stream, "Image" + ClipboardIndex.ToString() + ".jpg", "image/jpg");
+                attachment = new Attachment(stream, "Image" + ClipboardIndex.ToString() + ".jpg", "image/jpeg");
                 this.ClipboardIndex++;
                 AddAttachment(attachment);
             }
@@ -609,9 +612,9 @@ namespace PhotoResizer
         #region timerPasteImage_Tick
         private void timerPasteImage_Tick(object sender, EventArgs e)
         {
-            // Runs every 500 ms and shows the paste button only while the clipboard holds an
-            // image.
-            this.buttonPasteImage.Visible = Clipboard.ContainsImage();
+            // Runs every 500 ms and, outside Edit mode, shows the paste button only while the
+            // clipboard holds an image.
+            this.buttonPasteImage.Visible = _messageMode != MessageModeEnum.Edit && Clipboard.ContainsImage();
         }
         #endregion timerPasteImage_Tick
         #region buttonPasteImage_Click
