@@ -167,6 +167,54 @@ namespace PhotoResizer.Tests
             {
                 Assert.Equal(Color.FromArgb(40, 40, 40).ToArgb(), bitmap.GetPixel(220, 170).ToArgb());
             }
+            using (Image gif = Image.FromFile(Photo(Path.Combine(_folder, "b.gif"), 40, 30, ImageFormat.Gif)))
+            {
+                Assert.Equal(new Size(80, 70), new C_BorderDraw(settings.ImageSettings.ImageBorderSettings.Borders).Draw(gif).Size);
+            }
+        }
+
+        [Fact]
+        public void SuperimposeLetsTheLargeImageShowThroughTheTransparentBackground()
+        {
+            using (Bitmap large = new Bitmap(20, 20))
+            using (Bitmap small = new Bitmap(5, 5))
+            {
+                using (Graphics graphics = Graphics.FromImage(large))
+                {
+                    graphics.Clear(Color.White);
+                }
+                using (Graphics graphics = Graphics.FromImage(small))
+                {
+                    graphics.Clear(Color.Blue);
+                }
+                small.SetPixel(2, 2, Color.Red);
+                new C_ImageOpacity().Superimpose(large, small);
+                Assert.Equal(Color.White.ToArgb(), large.GetPixel(10, 10).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), large.GetPixel(12, 12).ToArgb());
+            }
+        }
+
+        private static PropertyItem Exif(int id, short type, byte[] value)
+        {
+            PropertyItem item = (PropertyItem)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PropertyItem));
+            item.Id = id;
+            item.Type = type;
+            item.Len = value.Length;
+            item.Value = value;
+            return item;
+        }
+
+        [Fact]
+        public void ExifPlaceholdersShowTheValuesAsTheTagsDefineThem()
+        {
+            PropertyItem[] items = {
+                Exif(305, 2, System.Text.Encoding.ASCII.GetBytes("Editor7\0")),
+                Exif(531, 3, new byte[] { 2, 0 }),
+                Exif(37384, 3, new byte[] { 255, 0 }),
+                Exif(60001, 1, new byte[] { 1 }),
+                Exif(60002, 1, new byte[] { 2 }) };
+            Assert.Equal("Editor7|co-sited|other light source", C_DrawControlSettings.InsertExifData("[#SoftwareUsed]|[#YCbCrPositioning]|[#ExifLightSource]", items));
+            Assert.Equal(4, new C_Exif().GetExifData(items).Count);
         }
 
         [Fact]

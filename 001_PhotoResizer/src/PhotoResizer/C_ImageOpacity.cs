@@ -36,6 +36,7 @@ namespace PhotoResizer
             //find the maximum fint size that fits on the image
             for (int fontSize = 100; fontSize > 0; fontSize--)
             {
+                font.Dispose();
                 font = new Font("Tahoma", fontSize, FontStyle.Bold);
                 //height and width of text for the font
                 SizeF stringSize = g.MeasureString(watermarkText, font, Int32.MaxValue);
@@ -62,10 +63,17 @@ namespace PhotoResizer
             g.RotateTransform((float)rotation);
             // After rotation the x axis runs along the diagonal, so drawing centred at half its
             // length puts the text at the image centre; for 400×300 that is 250 pixels.
-            g.DrawString(watermarkText, font, new SolidBrush(fontColor), new Point((int)diagonal, 0), sf);
+            using (SolidBrush brush = new SolidBrush(fontColor))
+            {
+                g.DrawString(watermarkText, font, brush, new Point((int)diagonal, 0), sf);
+            }
             //save image.
 
             image.Save(outputStream, ImageFormat.Jpeg);
+            sf.Dispose();
+            font.Dispose();
+            g.Dispose();
+            image.Dispose();
 
 
         }
@@ -76,8 +84,8 @@ namespace PhotoResizer
             // create graphics object to add stuff to 
             Graphics g = Graphics.FromImage(largeBmp);
 
-            //Set the compositing mode to SourceCopy. 
-            g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+            //Set the compositing mode to SourceOver, so the transparent background lets the large image show through.
+            g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
 
             // make the backcolor transparent so it doesnt draw  
             smallBmp.MakeTransparent();
@@ -90,6 +98,7 @@ namespace PhotoResizer
 
             // now draw both images to new bitmap at the correct spot 
             g.DrawImage(smallBmp, new Point(x, y));
+            g.Dispose();
             // return the final product! 
             return largeBmp;
         }
@@ -119,6 +128,7 @@ namespace PhotoResizer
 
                     //now draw the image
                     gfx.DrawImage(image, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                    attributes.Dispose();
                 }
                 return bmp;
             }

@@ -100,7 +100,13 @@ namespace PhotoResizer
                         catch { }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    // A source that cannot be read as an image is reported; it is then copied
+                    // unchanged below.
+                    C_Exception.ShowException(ex, true);
+                    transformFileParameters.Exceptions.Add(ex);
+                }
 
                 if (sourceImage != null)
                 {
@@ -173,7 +179,14 @@ namespace PhotoResizer
                             }
 
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            // Without a checked target name the file is skipped, so no existing
+                            // file is overwritten.
+                            C_Exception.ShowException(ex, true);
+                            transformFileParameters.Exceptions.Add(ex);
+                            return;
+                        }
                         #endregion
                         try
                         {
@@ -308,6 +321,11 @@ namespace PhotoResizer
                     if (sourceImage != null)
                     {
                         sourceImage.Dispose();
+                    }
+                    if (_resultBitmap != null)
+                    {
+                        _resultBitmap.Dispose();
+                        _resultBitmap = null;
                     }
                 }
                 catch { }
@@ -551,7 +569,9 @@ namespace PhotoResizer
             if (_processSettings.ImageSettings.BorderEnabled)
             {
                 C_BorderDraw draw = new C_BorderDraw(_processSettings.ImageSettings.ImageBorderSettings.Borders);
-                resultBitmap = draw.Draw(resultBitmap);
+                Bitmap framedBitmap = draw.Draw(resultBitmap);
+                resultBitmap.Dispose();
+                resultBitmap = framedBitmap;
             }
             #endregion
             #region website text
@@ -591,7 +611,12 @@ namespace PhotoResizer
                 // Undefined means no conversion is wanted even when colour depth is enabled.
                 if (_processSettings.ImageSettings.TargetPixelFormat != PixelFormat.Undefined)
                 {
-                    resultBitmap = ConvertToBitDeep(resultBitmap, _processSettings.ImageSettings.TargetPixelFormat, memoryStream);
+                    Bitmap convertedBitmap = ConvertToBitDeep(resultBitmap, _processSettings.ImageSettings.TargetPixelFormat, memoryStream);
+                    if (convertedBitmap != resultBitmap)
+                    {
+                        resultBitmap.Dispose();
+                    }
+                    resultBitmap = convertedBitmap;
                 }
 
             }
@@ -737,7 +762,10 @@ namespace PhotoResizer
                         break;
                     case PixelFormat.Format1bppIndexed:
                         // Works on a copy so the 1-bit pass reads pixels from a plain bitmap.
-                        result = ConvertTo1BitBitmap(new Bitmap(img));
+                        using (Bitmap copy = new Bitmap(img))
+                        {
+                            result = ConvertTo1BitBitmap(copy);
+                        }
                         break;
 
                         
@@ -901,9 +929,10 @@ namespace PhotoResizer
             try
             {
                 // The folder of the source relative to the root. For example, root C:\Photos and
-                // file C:\Photos\Trips\a.jpg give "\Trips". If the root is longer than the folder,
-                // the result is null.
-                _subDir = Path.GetDirectoryName(Path.Combine(dir.Substring(sourceRoot.Length), "*.*"));
+                // file C:\Photos\Trips\a.jpg give "\Trips". A folder that is not below the root
+                // gives null.
+                string root = sourceRoot.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                _subDir = dir.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) ? Path.GetDirectoryName(Path.Combine(dir.Substring(root.Length), "*.*")) : null;
             }
             catch { _subDir=null; }
            

@@ -36,7 +36,8 @@ namespace ValviTro
         {
             int imageFrameWidth = 0;
             Bitmap retval = null;
-            using (Graphics gr = Graphics.FromImage(image))
+            // Only the new bitmap is drawn on, so the image may have any pixel format, indexed ones
+            // included.
             {
                 #region Расчёт ширины рамки
                 foreach (C_Border border in _borders)
@@ -107,6 +108,7 @@ namespace ValviTro
 
             Image imageOpacity = new PhotoResizer.C_ImageOpacity().SetImageOpacity(image, (float)border.Opacity * 0.01f / 2.55f);
             gr1.DrawImage(imageOpacity, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
+            imageOpacity.Dispose();
 
 
             int offset = border.Width;
@@ -122,6 +124,7 @@ namespace ValviTro
             Pen p;
             p = new System.Drawing.Pen(border.BackColor, border.Distance);
             gr1.DrawRectangle(p, innerFrameRectangle);
+            p.Dispose();
             #endregion
             isInnerFrame = true;
             return image;
@@ -137,7 +140,10 @@ namespace ValviTro
         private static Rectangle DrawShadow(Graphics gr1, C_Border border, Rectangle frameRectangle)
         {
 
-            gr1.FillRectangle(new SolidBrush(border.BackColor), frameRectangle);
+            using (Brush backBrush = new SolidBrush(border.BackColor))
+            {
+                gr1.FillRectangle(backBrush, frameRectangle);
+            }
 
             int shift = (int)(border.Width * 0.5);
             float penWidth = shift * 1.4f;
@@ -171,6 +177,8 @@ namespace ValviTro
 
                 Pen p = new Pen(brush, penWidth);
                 DrawRoundedRectangle(gr1, rectFrame, (int)((float)shift * .5f), p, brush);
+                p.Dispose();
+                brush.Dispose();
                 rectFrame.Inflate(-shift1, -shift1);
             }
             return frameRectangle;
@@ -197,6 +205,7 @@ namespace ValviTro
                     gfx.FillPath(brush, gfxPath);
                 }
                 gfx.DrawPath(DrawPen, gfxPath);
+                gfxPath.Dispose();
             }
         }
 

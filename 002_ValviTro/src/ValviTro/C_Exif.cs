@@ -122,9 +122,9 @@ namespace ValviTro
         }
 
         /// <summary>
-        /// Keys are the names from GetPropertyName, trailing space included. Dictionary.Add throws
-        /// ArgumentException when two items produce the same name, which includes two ids that both
-        /// fall back to "UnknownTag".
+        /// Keys are the names from GetPropertyName, trailing space included. When two items produce
+        /// the same name, such as two ids that both fall back to "UnknownTag", the later one is
+        /// kept.
         /// </summary>
         public Dictionary<string, object> GetExifData(PropertyItem[] propertyItems)
         {
@@ -134,7 +134,7 @@ namespace ValviTro
             {
                 // Values are boxed as GetPropertyValue returns them: byte[], string, DateTime,
                 // ushort, uint, ulong[2], long[2] or null.
-                exifData.Add(GetPropertyName(item), GetPropertyValue(item));
+                exifData[GetPropertyName(item)] = GetPropertyValue(item);
             }
             return exifData;
         }
@@ -836,9 +836,9 @@ namespace ValviTro
             }
             if (_val != null)
             {
-                // Any other item of exactly 8 bytes is shown as an unsigned
+                // Any other non-text item of exactly 8 bytes is shown as an unsigned
                 // "numerator/denominator" pair, e.g. two 32-bit longs 3 and 4 give "3/4".
-                if (propertyItem.Len == 8)
+                if (propertyItem.Len == 8 && !(_val is string))
                 {
 
                     try
@@ -1179,8 +1179,7 @@ namespace ValviTro
                         case 0x16: result = "D75"; break;
                         case 0x17: result = "D50"; break;
                         case 0x18: result = "ISO studio tungsten"; break;
-                        // 255 is shown with the same text as 24 here.
-                        case 0xff: result = "ISO studio tungsten"; break;
+                        case 0xff: result = "other light source"; break;
                         default: result = "other light source"; break;
                     } break;
                 case 37385: //Exif Flash
@@ -1263,7 +1262,7 @@ namespace ValviTro
                     switch (value)
                     {
                         case 1: result = "centered"; break;
-                        case 6: result = "co-sited"; break;
+                        case 2: result = "co-sited"; break;
                         default: result = "Reserved"; break;
                     } break;
                 case 40961://Exif Color Space
