@@ -258,10 +258,10 @@ public class C_Functions
         try
         {
             string appName = GetAppName(); ;
-            // Start-up entries live under HKLM, so this needs write access to the local machine
-            // hive; a failure reads as not registered.
+            // Start-up entries live under HKLM; reading them needs no write access, and a failure
+            // reads as not registered.
             RegistryKey keyRun = Registry.LocalMachine.OpenSubKey
-            ("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            ("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", false);
             if (keyRun != null)
             {
                 object o = keyRun.GetValue(appName);
@@ -318,6 +318,7 @@ public class C_Functions
             catch (Exception exc)
             {
                 C_Exception.ShowException(exc, true);
+                exception = exc;
             }
             keyRun.Close();
         }
@@ -341,6 +342,7 @@ public class C_Functions
             RegistryKey key = Registry.LocalMachine.CreateSubKey("Software\\" + _companyName + "\\" + appName + "\\Settings\\");
 
             key.SetValue(valueName, value);
+            key.Close();
 
         }
         catch (Exception ex)
@@ -371,6 +373,7 @@ public class C_Functions
             {
                 key.SetValue(valueName, value);
             }
+            key.Close();
 
 
         }
@@ -423,6 +426,7 @@ public class C_Functions
             if (key != null)
             {
                 retValue = key.GetValue(valueName, defaultValue);
+                key.Close();
             }
             else
             {
@@ -476,6 +480,7 @@ public class C_Functions
             if (key != null)
             {
                 retValue = key.GetValue(valueName, defaultValue);
+                key.Close();
             }
             else
             {
@@ -622,10 +627,9 @@ public class C_Functions
             {
                 if (stat.Contains("," + flag + ","))
                 {
-                    // Removing X from ",P,X,Y," gives ",PY,", since the remaining parts join with
-                    // no comma; removing the only flag from ",P," leaves an empty string, which
-                    // becomes null.
-                    stat = stat.Replace("," + flag + ",", "");
+                    // Removing X from ",P,X,Y," gives ",P,Y,"; removing the only flag from ",P,"
+                    // leaves an empty string, which becomes null.
+                    stat = stat.Replace("," + flag + ",", ",").TrimEnd(',');
                     if (!string.IsNullOrEmpty(stat))
                     {
                         stat = stat + ',';
@@ -641,8 +645,8 @@ public class C_Functions
         {
             if (value)
             {
-                // An empty stat with a flag to add always becomes ",P,", whatever flag was passed.
-                stat = ",P,";
+                // An empty stat with a flag to add holds just that flag, e.g. ",P,".
+                stat = ("," + flag + ",").ToUpper();
             }
         }
 

@@ -24,6 +24,9 @@ namespace PhotoResizer.Tests
             settings.TargetSettings.EmailMessageTemplate.EmailTo = "a@example.test";
             settings.ImageSettings.ImageResizeSettings.NewSize = new Size(640, 480);
             settings.ImageSettings.ImageResizeSettings.TargetImageFormat = ImageFormat.Png;
+            settings.ImageSettings.ImageResizeSettings.TransparentColor = Color.Red;
+            settings.ImageSettings.ImageResizeSettings.Rotate = C_ImageResizeSettings.RotateEnum.Rotate90;
+            settings.ImageSettings.ImageResizeSettings.FlipHorizontally = true;
             settings.ImageSettings.TargetPixelFormat = PixelFormat.Format1bppIndexed;
             settings.ImageSettings.ImageRenameSettings.RenameTemplate = "[#Name]";
             C_DrawControlSettings mark = new C_DrawControlSettings();
@@ -44,6 +47,17 @@ namespace PhotoResizer.Tests
             Assert.Equal(22f, read.ImageSettings.WaterMarkSettings.PrintingControls[0].Font.Size);
             Assert.Equal(Color.Red, read.ImageSettings.ImageBorderSettings.Borders[0].ForeColor);
             Assert.Equal(ImageFormat.Png, read.ImageSettings.ImageResizeSettings.TargetImageFormat);
+            Assert.Equal(Color.Red, read.ImageSettings.ImageResizeSettings.TransparentColor);
+            Assert.Equal("Rotate90FlipX", read.ImageSettings.ImageResizeSettings.RotateFlipString);
+        }
+
+        [Fact]
+        public void StatFlagsAreAddedAndRemovedOneAtATime()
+        {
+            Assert.Equal(",X,", C_Functions.AddRemoveStatValue(null, "x", true));
+            Assert.Equal(",P,X,", C_Functions.AddRemoveStatValue(",P,", "x", true));
+            Assert.Equal(",P,Y,", C_Functions.AddRemoveStatValue(",P,X,Y,", "x", false));
+            Assert.Null(C_Functions.AddRemoveStatValue(",P,", "p", false));
         }
 
         [Fact]

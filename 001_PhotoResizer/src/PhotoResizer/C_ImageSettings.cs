@@ -331,6 +331,7 @@ namespace PhotoResizer
         {
             get
             {
+                _rotateFlip = RotateFlip;
                 string rotateFlipString = _rotateFlip.ToString();
 
                 // The eight branches cover the eight distinct values, and every other
@@ -487,6 +488,7 @@ namespace PhotoResizer
                 _smoothingMode = value;
             }
         }
+        [XmlIgnore]
         public Color TransparentColor
         {
             get
@@ -496,6 +498,22 @@ namespace PhotoResizer
             set
             {
                 _transparentColor = value;
+            }
+        }
+
+        /// <summary>
+        /// The saved form of TransparentColor; Color itself has no settable members to store.
+        /// </summary>
+        [XmlElement("TransparentColor")]
+        public string TransparentColorString
+        {
+            get
+            {
+                return C_ColorConverter.ConvertToString(_transparentColor);
+            }
+            set
+            {
+                _transparentColor = C_ColorConverter.ConvertToColor(value);
             }
         }
 
