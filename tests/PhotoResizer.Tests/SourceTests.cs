@@ -23,6 +23,21 @@ namespace PhotoResizer.Tests
         }
 
         [Fact]
+        public void WithSubfoldersOnlyTheFolderBelowTheSourceRootIsKept()
+        {
+            string folder = Ui.TempFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "src", "trip"));
+            Directory.CreateDirectory(Path.Combine(folder, "src2"));
+            C_ResizePanel panel = Ui.NewPanel();
+            panel.ProcessSettings.SourceSettings.IncludeSubdirectories = true;
+            panel.ProcessSettings.SourceSettings.RootUri = Path.Combine(folder, "src") + Path.DirectorySeparatorChar;
+            panel.ProcessSettings.TargetSettings.RootUri = Path.Combine(folder, "out");
+            Ui.Drop(panel, ImageStepTests.Photo(Path.Combine(folder, "src", "trip", "a.jpg"), 40, 30, ImageFormat.Jpeg), ImageStepTests.Photo(Path.Combine(folder, "src2", "b.jpg"), 40, 30, ImageFormat.Jpeg));
+            Assert.True(File.Exists(Path.Combine(folder, "out", "trip", "a.jpg")));
+            Assert.True(File.Exists(Path.Combine(folder, "out", "b.jpg")));
+        }
+
+        [Fact]
         public void TheWatchedFolderQueuesANewFileOnce()
         {
             string folder = Ui.TempFolder();
@@ -60,6 +75,17 @@ namespace PhotoResizer.Tests
             preview.ShowFiles(folder, "*.jpg");
             Ui.Pump(() => preview.listViewPreview.Items.Count == 2 && !((System.ComponentModel.BackgroundWorker)Ui.Field(preview, "backgroundWorkerPreview")).IsBusy);
             Assert.Equal(new[] { "a.jpg", "b.jpg" }, preview.listViewPreview.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray());
+
+            for (int i = 0; i < 40; i++)
+            {
+                ImageStepTests.Photo(Path.Combine(folder, "m" + i + ".jpg"), 40, 30, ImageFormat.Jpeg);
+            }
+            preview.ShowFiles(folder, "*.jpg");
+            preview.textBoxFileMask.Text = "m1*.jpg";
+            Ui.Click(preview, "timerEdit_Tick");
+            Ui.Pump(() => !((System.ComponentModel.BackgroundWorker)Ui.Field(preview, "backgroundWorkerPreview")).IsBusy && !((Timer)Ui.Field(preview, "timerEdit")).Enabled);
+            Assert.Equal(11, preview.listViewPreview.Items.Count);
+            Assert.All(preview.listViewPreview.Items.Cast<ListViewItem>(), i => Assert.StartsWith("m1", i.Text));
         }
     }
 }

@@ -80,8 +80,14 @@ namespace PhotoResizer
                 // throws, the panels already shown stay in place.
                 var files = System.IO.Directory.GetFiles(c_ResizePanel1.ProcessSettings.DataPath,
                     "ResizeSettings_*.XML");
-                // With no matching files the list is left empty.
+                // With no matching files the list is left empty. The panels taken out are disposed.
+                Control[] removed = new Control[flowLayoutPanelItems.Controls.Count];
+                flowLayoutPanelItems.Controls.CopyTo(removed, 0);
                 flowLayoutPanelItems.Controls.Clear();
+                foreach (Control control in removed)
+                {
+                    control.Dispose();
+                }
                 C_ResizePanel p;
                 foreach (var z in files)
                 {

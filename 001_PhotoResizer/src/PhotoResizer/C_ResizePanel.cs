@@ -285,14 +285,14 @@ namespace PhotoResizer
                         string targetFile = Path.Combine(targetFolder, fileName);
                         if (_processSettings.SourceSettings.IncludeSubdirectories)
                         {
-                            string sourceDir = _processSettings.SourceSettings.RootUri.ToLower();
+                            string sourceDir = _processSettings.SourceSettings.RootUri.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 
                             string currentDir = Path.GetDirectoryName(sourceFile).ToLower();
                             // subDir is the part of the file's folder below the source root,
                             // lower-cased with it. Root C:\Photos and file C:\Photos\Trip\a.jpg
                             // give \trip and a target of <target>\trip\a.jpg. Files directly in
-                            // the root leave subDir null.
-                            if (currentDir.Length > sourceDir.Length)
+                            // the root, or outside it, leave subDir null.
+                            if (currentDir.StartsWith(sourceDir + Path.DirectorySeparatorChar))
                             {
                                 try
                                 {
@@ -373,7 +373,8 @@ namespace PhotoResizer
                             case C_TargetSettings.TargetTypeEnum.Folder:
                                 try
                                 {
-                                    if (_processSettings.TargetSettings.ShowTargetFolder)
+                                    // Opened once per run, after the last file.
+                                    if (_processSettings.TargetSettings.ShowTargetFolder && index == maxCount - 1)
                                     {
                                         System.Diagnostics.Process.Start(_processSettings.TargetSettings.RootUri);
                                     }
@@ -416,7 +417,11 @@ namespace PhotoResizer
                             case C_TargetSettings.TargetTypeEnum.Clipboard:
                                 try
                                 {
-                                    processData.ClipboradImages.Add(Bitmap.FromFile(transformFileParameters.TargetUri));
+                                    // A copy is kept, so the file is released and can be deleted.
+                                    using (Image image = Bitmap.FromFile(transformFileParameters.TargetUri))
+                                    {
+                                        processData.ClipboradImages.Add(new Bitmap(image));
+                                    }
                                     try
                                     {
                                         if (System.IO.File.Exists(transformFileParameters.TargetUri))
@@ -482,8 +487,14 @@ namespace PhotoResizer
             catch (Exception ex)
             {
                 // Exceptions travel as progress user state so they are shown on the UI thread.
-                // e.Result then stays unset, so RunWorkerCompleted skips delivery.
+                // e.Result then stays unset, so RunWorkerCompleted skips delivery; attachments
+                // opened so far are closed here.
                 bw.ReportProgress(progress, ex);
+                C_ProcessData failedData = e.Argument as C_ProcessData;
+                if (failedData != null && failedData.Attachments.Count > 0)
+                {
+                    DisposeAttachmens(failedData);
+                }
             }
         }
 
@@ -909,6 +920,9 @@ namespace PhotoResizer
                         // panels, removing one saves ResizeSettings_0 and _1 and deletes
                         // ResizeSettings_2.XML.
                         File.Delete(Path.Combine(this._processSettings.DataPath, CreateFileNameSettings(parent.Controls.Count)));
+                        // The removed panel stops watching its folder and is released.
+                        this.fileSystemWatcher.Dispose();
+                        this.Dispose();
                     }
                 }
             }
@@ -1156,9 +1170,8 @@ namespace PhotoResizer
                                 comment = photoForm.textBoxMessage.Text;
                                 try
                                 {
-                                    // Add throws on a path already stored, and the exception is
-                                    // swallowed, so the text stored first stays.
-                                    _facebookFileDescription.Add(filePath.ToLower(), comment);
+                                    // A path already stored gets the new text.
+                                    _facebookFileDescription[filePath.ToLower()] = comment;
                                     // Holds at most 200 paths. SortedList.RemoveAt(0) drops the
                                     // lowest key in sort order, not the oldest entry.
                                     while (_facebookFileDescription.Count > 200)

@@ -121,8 +121,14 @@ namespace PhotoResizer
                 if (string.IsNullOrEmpty(path))
                     return;
 
-                // A load already running is not restarted, even though the list was just cleared.
-                if (backgroundWorkerPreview.IsBusy) return;
+                // A load already running is cancelled, and the list is loaded again once the edit
+                // timer ticks.
+                if (backgroundWorkerPreview.IsBusy)
+                {
+                    backgroundWorkerPreview.CancelAsync();
+                    timerEdit.Enabled = true;
+                    return;
+                }
 
                 SetCursor(Cursors.WaitCursor);
 
@@ -298,7 +304,7 @@ namespace PhotoResizer
             C_PreviewData previewData = e.Argument as C_PreviewData;
 
             // If the folder is missing or unreadable, this throws and ends the worker.
-            // RunWorkerCompleted still runs, so the cursor is reset.
+            // RunWorkerCompleted still runs, so the cursor is reset and the error shown.
             string[] files = Directory.GetFiles(previewData.Path, previewData.FileMask);
 
             _listViewItems = new List<ListViewItem>();
@@ -376,6 +382,10 @@ namespace PhotoResizer
         private void backgroundWorkerPreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SetCursor(Cursors.Default);
+            if (e.Error != null)
+            {
+                C_Exception.ShowException(e.Error, true);
+            }
         }
     }
 }
