@@ -125,9 +125,13 @@ namespace PhotoResizer
 				// KeyValuePair<string, string>.
 				var oKeyValuePair = (KeyValuePair<string, string>)comboBoxLanguage.SelectedItem;
 				if( "auto" != oKeyValuePair.Value) {
-					// Nothing is written when the choice matches the culture already running.
+					// Choosing the culture already running puts back the value read when the form
+					// opened, so another language chosen before in this session is not kept.
 					if (System.Globalization.CultureInfo.CurrentCulture.ToString() != oKeyValuePair.Value ) { 
 						C_Functions.SetUserValue("Language", oKeyValuePair.Value);
+					}
+					else {
+						C_Functions.SetUserValue("Language", "auto" == originalLanguage ? "" : originalLanguage);
 					}
 				}
 				else {
