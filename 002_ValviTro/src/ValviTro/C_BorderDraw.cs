@@ -70,7 +70,10 @@ namespace ValviTro
                             Rectangle frameRectangle = new Rectangle(frameStartOfset, frameSize);
                             if (border.BorderType != C_Border.BorderTypeEnum.Shadow)
                             {
-                                gr1.FillRectangle(border.Brush, frameRectangle);
+                                using (Brush brush = border.Brush)
+                                {
+                                    gr1.FillRectangle(brush, frameRectangle);
+                                }
                             }
                             #endregion
                             if (border.BorderType == C_Border.BorderTypeEnum.Shadow)
@@ -104,7 +107,10 @@ namespace ValviTro
         {
             SetHighQuality(gr1);
 
-            gr1.FillRectangle(border.Brush, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
+            using (Brush brush = border.Brush)
+            {
+                gr1.FillRectangle(brush, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
+            }
 
             Image imageOpacity = new PhotoResizer.C_ImageOpacity().SetImageOpacity(image, (float)border.Opacity * 0.01f / 2.55f);
             gr1.DrawImage(imageOpacity, nullPoint.X, nullPoint.Y, imageSize.Width, imageSize.Height);
