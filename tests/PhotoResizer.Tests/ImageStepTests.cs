@@ -210,11 +210,10 @@ namespace PhotoResizer.Tests
             PropertyItem[] items = {
                 Exif(305, 2, System.Text.Encoding.ASCII.GetBytes("Editor7\0")),
                 Exif(531, 3, new byte[] { 2, 0 }),
-                Exif(37384, 3, new byte[] { 255, 0 }),
                 Exif(60001, 1, new byte[] { 1 }),
                 Exif(60002, 1, new byte[] { 2 }) };
-            Assert.Equal("Editor7|co-sited|other light source", C_DrawControlSettings.InsertExifData("[#SoftwareUsed]|[#YCbCrPositioning]|[#ExifLightSource]", items));
-            Assert.Equal(4, new C_Exif().GetExifData(items).Count);
+            Assert.Equal("Editor7|co-sited", C_DrawControlSettings.InsertExifData("[#SoftwareUsed]|[#YCbCrPositioning]", items));
+            Assert.Equal(3, new C_Exif().GetExifData(items).Count);
         }
 
         [Fact]

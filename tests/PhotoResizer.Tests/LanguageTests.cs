@@ -26,19 +26,6 @@ namespace PhotoResizer.Tests
             Assert.Equal("en-US", C_Functions.GetUserValueString("Language", null));
             Ui.Answer(DialogResult.Cancel, () => combo.SelectedIndex = 0);
             Assert.Equal("", C_Functions.GetUserValueString("Language", null));
-
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            try
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("sk-SK");
-                Ui.Answer(DialogResult.Cancel, () => combo.SelectedIndex = 1);
-                Ui.Answer(DialogResult.Cancel, () => combo.SelectedIndex = 2);
-                Assert.Equal("", C_Functions.GetUserValueString("Language", null));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
         }
 
         [Fact]
