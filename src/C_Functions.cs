@@ -166,7 +166,6 @@ public class C_Functions
         Exception exception = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
             string appName = GetAppName();
             // Values are stored per control name, so two controls with the same Name share one
             // key.
@@ -189,7 +188,6 @@ public class C_Functions
         Exception exception = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
             string appName = GetAppName();
             RegistryKey sk1 = Registry.CurrentUser.CreateSubKey("Software\\" + _companyName + "\\" + appName + "\\Controls\\" + control.Name);
             // Without a stored value the control starts against the right edge of the primary
@@ -257,7 +255,7 @@ public class C_Functions
         bool startUp = false;
         try
         {
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             // Start-up entries live under HKLM; reading them needs no write access, and a failure
             // reads as not registered.
             RegistryKey keyRun = Registry.LocalMachine.OpenSubKey
@@ -281,7 +279,7 @@ public class C_Functions
         Exception exception = null;
         try
         {
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             RegistryKey keyRun = Registry.LocalMachine.OpenSubKey
                  ("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             //check for other keys
@@ -336,8 +334,7 @@ public class C_Functions
         Exception exception = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             // Machine-wide settings under HKLM; user settings use the same path under HKCU.
             RegistryKey key = Registry.LocalMachine.CreateSubKey("Software\\" + _companyName + "\\" + appName + "\\Settings\\");
 
@@ -359,8 +356,7 @@ public class C_Functions
         Exception exception = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\" + _companyName + "\\" + appName + "\\Settings\\");
 
             if (value == null)
@@ -419,8 +415,7 @@ public class C_Functions
         object retValue = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + _companyName + "\\" + appName + "\\Settings\\");
 
             if (key != null)
@@ -473,8 +468,7 @@ public class C_Functions
         object retValue = null;
         try
         {
-            AppDomain domain = AppDomain.CurrentDomain;
-            string appName = GetAppName(); ;
+            string appName = GetAppName();
             RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\" + _companyName + "\\" + appName + "\\Settings\\");
 
             if (key != null)

@@ -28,7 +28,7 @@ namespace PhotoResizer
         private List<string> _fileList = new List<string>();
         private const string ExtendedPermissions = "user_about_me,user_photos,publish_stream";
         private string message = null;
-        private int _lastOpenTabPage = -0;
+        private int _lastOpenTabPage = 0;
 
         private bool _cancel = false;
         private const string AppId = "YOUR_FACEBOOK_APP_ID";

@@ -32,15 +32,15 @@ namespace UsLibEmailEditor
         /// <summary>
         /// Расшифровка данных
         /// </summary>
-        /// <param name="plainText">Данные подлежащие расшифровке</param>
+        /// <param name="cipherText">Данные подлежащие расшифровке</param>
         /// <returns></returns>
-        public static string Decrypt(string plainText)
+        public static string Decrypt(string cipherText)
         {
-            if (string.IsNullOrEmpty(plainText))
+            if (string.IsNullOrEmpty(cipherText))
             {
                 return null;
             }
-            byte[] decodecDatas = Convert.FromBase64String(plainText);
+            byte[] decodecDatas = Convert.FromBase64String(cipherText);
             return DecryptStringFromBytes_Aes(decodecDatas, key, IV);
         }
 
